@@ -1,0 +1,106 @@
+using melvoFen.Core.Configuration;
+using melvoFen.Core.Grpc;
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Hosting;
+using lanlaZa.Controller.Authentication;
+using lanlaZa.Controller;
+
+namespace melvoFen
+{
+    /// <summary>
+    /// Hosted service that loads configuration, installs the default authentication connector and
+    /// starts the gRPC server; each step has its own catch so a failure in one does not skip the
+    /// later ones.
+    /// </summary>
+    public class ElbeTecMicroservice : IHostedService, IDisposable
+    {
+        private readonly ILogger m_logger;
+        /// <summary>
+        /// Instance of gRPC server in charge of listen incoming gRPC query and call service function
+        /// </summary>
+        private JalroViaServer m_bleServer;
+
+        public ElbeTecMicroservice(ILogger<ElbeTecMicroservice> logger)
+        {
+            m_logger = logger;
+        }
+
+        public void Dispose() {}
+
+        public Task StartAsync(CancellationToken cancellationToken)
+        {
+            try
+            {
+                m_logger.LogInformation("Starting ElbeTecMicroservice Daemon...");
+
+                /// Update default configuration (order of update is important due to configuration level priority)
+                if (BleMicroServiceConfiguration.getInstance().update())
+                {
+                    m_logger.LogInformation("Update configuration SUCCESS ...");
+                }
+                else
+                {
+                    m_logger.LogInformation("Cannot update configuration");
+                }
+
+                /// Setup authentication module by default. It's up to administrator / developer to change it and update resource and user base in consequence
+                AuthenticationConnector connector = new AuthenticationConnector();
+                AuthenticationController.getInstance().setConnector(connector);
+            }
+            catch (Exception e)
+            {
+                // The suffix tags which step failed, so a console message can be traced back to
+                // its try block.
+                Console.WriteLine(e.Message + "001.0");
+            }
+
+            try
+            {
+                // If construction throws, m_bleServer stays null and the StartService call below
+                // throws, which its own catch reports as step 001.2.
+                m_bleServer = new JalroViaServer();
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message + "001.1");
+            }
+
+            try
+            {
+                m_bleServer.StartService();
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message + "001.2");
+            }
+
+            try
+            {
+                // Blocks the host's startup until a key is pressed; the Ctrl+C handler below is
+                // registered only after that key arrives.
+                Console.ReadKey();
+                // StopAsync returns a completed task, so discarding its result loses nothing.
+                Console.CancelKeyPress += (s, ev) => { StopAsync(cancellationToken); };
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message + "001.3");
+            }
+
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Only logs; the gRPC server is not shut down here.
+        /// </summary>
+        public Task StopAsync(CancellationToken cancellationToken)
+        {
+            m_logger.LogInformation("Stopping ElbeTecMicroservice Daemon...");
+
+            return Task.CompletedTask;
+        }
+    }
+}

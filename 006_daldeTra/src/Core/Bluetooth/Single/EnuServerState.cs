@@ -1,0 +1,10 @@
+using System;
+
+namespace daldeTra.Core.Bluetooth.Single
+{
+    public enum EnuServerState
+    {
+        Started,
+        Stoppped
+    }
+}

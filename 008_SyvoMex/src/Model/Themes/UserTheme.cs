@@ -1,0 +1,99 @@
+using SyvoMex.Log;
+using SyvoMex.Model.UI;
+using System;
+
+namespace SyvoMex.Model.Themes
+{
+    /// <summary>
+    /// Themes for the main area, components and menus, plus one hover colour.
+    /// </summary>
+    public class UserTheme
+    {
+        public UITheme main { get; set; }
+        public UITheme component { get; set; }
+        public UITheme menu { get; set; }
+        public Color default_hover_effect { get; set; }
+
+        public UserTheme()
+        {
+            initializeDefault();
+        }
+
+        public UserTheme(UserTheme theme)
+        {
+            main = new UITheme(theme.main);
+            component = new UITheme(theme.component);
+            menu = new UITheme(theme.menu);
+
+            default_hover_effect = new Color(theme.default_hover_effect);
+        }
+
+
+        /// <summary>
+        /// Component and menu start from the default theme, then some slots are overwritten.
+        /// </summary>
+        void initializeDefault()
+        {
+            main = new UITheme();
+
+            component = new UITheme();
+            // These assign the shared palette instances directly rather than copies, so changing a
+            // channel here would change the palette.
+            component.background = JalnotorColorTheme.JalnotorBlue;
+            component.text_input = JalnotorColorTheme.JalnotorBlack;
+            component.text_main = JalnotorColorTheme.JalnotorWhite;
+            component.text_subtitle = JalnotorColorTheme.JalnotorWhite;
+            component.hover_effect = JalnotorColorTheme.JalnotorLightBlue;
+
+            menu = new UITheme();
+            menu.background = JalnotorColorTheme.JalnotorBlue;
+            menu.text_input = JalnotorColorTheme.JalnotorBlack;
+            menu.text_main = JalnotorColorTheme.JalnotorWhite;
+            menu.text_subtitle = JalnotorColorTheme.JalnotorWhite;
+            menu.hover_effect = JalnotorColorTheme.JalnotorLightBlue;
+
+            default_hover_effect = JalnotorColorTheme.JalnotorOrange;
+        }
+
+        /// <summary>
+        /// Deep copy through the copy constructors; this breaks sharing with the palette.
+        /// </summary>
+        private void copy(UserTheme theme)
+        {
+            main = new UITheme(theme.main);
+            component = new UITheme(theme.component);
+            menu = new UITheme(theme.menu);
+            default_hover_effect = new Color(theme.default_hover_effect);
+        }
+
+        public string toJson()
+        {
+            string strJson = string.Empty;
+            return System.Text.Json.JsonSerializer.Serialize(this);
+        }
+
+        /// <summary>
+        /// A parse error is logged and leaves this theme as it was.
+        /// </summary>
+        public bool fromJson(string json)
+        {
+            try
+            {
+                UserTheme theme = null;
+                theme = System.Text.Json.JsonSerializer.Deserialize<UserTheme>(json);
+
+                copy(theme);
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LoggerHandler.getInstance().Logger.add(ex);
+            }
+
+            return false;
+        }
+    }
+
+    
+}

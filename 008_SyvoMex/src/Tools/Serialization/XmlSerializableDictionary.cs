@@ -1,0 +1,125 @@
+using SyvoMex.Log;
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using System.Xml;
+using System.IO;
+
+namespace SyvoMex.Tools.Serialization
+{
+    //------------------------------------------------------------------------------
+    /// <summary>
+    /// Serialization of a XML file method helper
+    /// </summary>
+    [XmlRoot("dictionary")]
+    public class XmlSerializableDictionary<TKey, TValue>
+        : Dictionary<TKey, TValue>, IXmlSerializable
+    {
+        #region IXmlSerializable Members
+        public System.Xml.Schema.XmlSchema GetSchema()
+        {
+            return null;
+        }
+
+        //------------------------------------------------------------------------------
+        /// <summary>
+        /// Read the XML from the file in RO
+        /// </summary>
+        /// <param name="reader">XML File</param>
+        public void ReadXml(System.Xml.XmlReader reader)
+        {
+            try
+            {
+                XmlSerializer keySerializer = new XmlSerializer(typeof(TKey));
+                XmlSerializer valueSerializer = new XmlSerializer(typeof(TValue));
+
+                // An empty element such as <dictionary/> yields an empty dictionary once the
+                // reader has stepped past it.
+                bool wasEmpty = reader.IsEmptyElement;
+                reader.Read();
+
+                if (wasEmpty)
+                    return;
+
+                // Matches the inner wrapper name written by WriteXml.
+                reader.ReadStartElement("dictionnary");
+
+                // The body runs at least once, so it expects at least one item before the closing
+                // wrapper is reached.
+                do
+                {
+                    reader.ReadStartElement("item");
+
+                    reader.ReadStartElement("key");
+                    TKey key = (TKey)keySerializer.Deserialize(reader);
+                    reader.ReadEndElement();
+
+                    reader.ReadStartElement("value");
+                    TValue value = (TValue)valueSerializer.Deserialize(reader);
+                    reader.ReadEndElement();
+
+                    // Add throws on a duplicate key. Like any read error, this is caught below,
+                    // and the entries read so far are kept.
+                    this.Add(key, value);
+
+                    reader.ReadEndElement();
+                    reader.MoveToContent();
+                } while (reader.Name.Equals("dictionnary") == false);
+
+                reader.ReadEndElement();
+            }
+            catch (Exception ex)
+            {
+                // Errors are logged, not rethrown, so the caller may receive a partly filled
+                // dictionary.
+                LoggerHandler.getInstance().Logger.add(new LogItem(ex));
+            }
+        }
+
+        //------------------------------------------------------------------------------
+        /// <summary>
+        /// Write the XML flow of the data
+        /// </summary>
+        /// <param name="writer">Writer to the stream</param>
+        public void WriteXml(System.Xml.XmlWriter writer)
+        {
+            try
+            {
+                XmlSerializer keySerializer = new XmlSerializer(typeof(TKey));
+                XmlSerializer valueSerializer = new XmlSerializer(typeof(TValue));
+
+                writer.WriteStartDocument();
+
+                writer.WriteStartElement("dictionnary");
+                // Each entry is written as item, key and value, and the key and value each go
+                // through their own XmlSerializer.
+                foreach (TKey key in this.Keys)
+                {
+                    writer.WriteStartElement("item");
+
+                    writer.WriteStartElement("key");
+                    keySerializer.Serialize(writer, key);
+                    writer.WriteEndElement();
+
+                    writer.WriteStartElement("value");
+                    TValue value = this[key];
+                    valueSerializer.Serialize(writer, value);
+                    writer.WriteEndElement();
+
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+
+                writer.WriteEndDocument();
+            }
+            catch (Exception ex)
+            {
+                // Write errors are logged and swallowed, so the output may stop part-way through
+                // an element.
+                LoggerHandler.getInstance().Logger.add(new LogItem(ex));
+            }
+
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,9 @@
+namespace WelvaVia.Controllers
+{
+    public class RenroRioConfigHandler
+    {
+        public RenroRioConfigHandler()
+        {
+        }
+    }
+}
