@@ -2,7 +2,7 @@ using SyvoMex.Log;
 using SyvoMex.Model.Localization;
 using SyvoMex.Translation;
 
-namespace SyvoMex
+namespace LibLocalization
 {
     /// <summary>
     /// Lazily created singleton that holds the translation map; the map is filled once, when the

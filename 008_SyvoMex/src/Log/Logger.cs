@@ -89,7 +89,7 @@ namespace SyvoMex.Log
         /// <summary>
         /// Walks from newest to oldest and returns copies of up to the requested count of matching
         /// entries. The level argument is a flag mask: an item matches when its level is included
-        /// in the mask. A count of 0 still returns one match, because the check runs after the add.
+        /// in the mask.
         /// </summary>
         public List<LogItem> getLastItems(int last_number_desired, EnuLogLevel level)
         {
@@ -100,6 +100,9 @@ namespace SyvoMex.Log
             {
                 for (int i = items.Count - 1; i >= 0; i--)
                 {
+                    if (count >= last_number_desired)
+                        break;
+
                     LogItem item = items[i];
 
                     if (level.HasFlag(item.Level))
@@ -107,9 +110,6 @@ namespace SyvoMex.Log
                         resultList.Add(new LogItem(item));
                         count++;
                     }
-
-                    if (count >= last_number_desired)
-                        break;
                 }
 
                 m_mutex.ReleaseMutex();

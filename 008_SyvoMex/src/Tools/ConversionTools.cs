@@ -115,8 +115,8 @@ namespace SyvoMex.Tools
                 {
                     String hs = string.Empty;
                     hs = hexString.Substring(i, 2);
-                    UInt32 decval = System.Convert.ToUInt32(hs, 16);
-                    char character = System.Convert.ToChar(decval);
+                    UInt32 decval = global::System.Convert.ToUInt32(hs, 16);
+                    char character = global::System.Convert.ToChar(decval);
                     ascii += character;
                 }
                 return ascii;

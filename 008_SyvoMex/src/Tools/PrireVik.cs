@@ -319,6 +319,7 @@ namespace SyvoMex.Tools
             return m_DeviceManagerFileSystem.IsInitialized
                 && m_DeviceManagerServiceFileSystem.IsInitialized
                 && m_BluetoothMicroServiceFileSystem.IsInitialized
+                && m_AuthenticationServiceFileSystem.IsInitialized
                 && m_BluetoothOtapMicroServiceFileSystem.IsInitialized
                 && m_WirepasMicroServiceFileSystem.IsInitialized
                 && m_EPEMicroServiceFileSystem.IsInitialized

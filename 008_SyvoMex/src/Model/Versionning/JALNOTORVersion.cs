@@ -54,8 +54,8 @@ namespace SyvoMex.Model.Versionning
 		/// constructor throw.
 		/// </summary>
 		public int compare(JALNOTORVersion version) {
-			Version v1 = new Version(this.major, this.minor, this.release, this.revision);
-			Version v2 = new Version(version.major, version.minor, version.release, version.revision);
+			System.Version v1 = new System.Version(this.major, this.minor, this.release, this.revision);
+			System.Version v2 = new System.Version(version.major, version.minor, version.release, version.revision);
 			return v1.CompareTo(v2);
 		}
 

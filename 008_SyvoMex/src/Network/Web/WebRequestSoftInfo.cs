@@ -13,7 +13,7 @@ namespace SyvoMex.Network.Web
 		/// <summary>
 		/// URL fournissant les informations sur les versions des applications.
 		/// </summary>
-		private string StrTargetUrl { get; set; } = DEFAULT_SERVICE_URL;
+		public string StrTargetUrl { get; set; } = DEFAULT_SERVICE_URL;
 
 		/// <summary>
 		/// Constructeur

@@ -16,7 +16,7 @@ namespace SyvoMex.Tools.Serialization
         : Dictionary<TKey, TValue>, IXmlSerializable
     {
         #region IXmlSerializable Members
-        public System.Xml.Schema.XmlSchema GetSchema()
+        public global::System.Xml.Schema.XmlSchema GetSchema()
         {
             return null;
         }
@@ -26,7 +26,7 @@ namespace SyvoMex.Tools.Serialization
         /// Read the XML from the file in RO
         /// </summary>
         /// <param name="reader">XML File</param>
-        public void ReadXml(System.Xml.XmlReader reader)
+        public void ReadXml(global::System.Xml.XmlReader reader)
         {
             try
             {
@@ -81,14 +81,12 @@ namespace SyvoMex.Tools.Serialization
         /// Write the XML flow of the data
         /// </summary>
         /// <param name="writer">Writer to the stream</param>
-        public void WriteXml(System.Xml.XmlWriter writer)
+        public void WriteXml(global::System.Xml.XmlWriter writer)
         {
             try
             {
                 XmlSerializer keySerializer = new XmlSerializer(typeof(TKey));
                 XmlSerializer valueSerializer = new XmlSerializer(typeof(TValue));
-
-                writer.WriteStartDocument();
 
                 writer.WriteStartElement("dictionnary");
                 // Each entry is written as item, key and value, and the key and value each go
@@ -110,7 +108,6 @@ namespace SyvoMex.Tools.Serialization
                 }
                 writer.WriteEndElement();
 
-                writer.WriteEndDocument();
             }
             catch (Exception ex)
             {

@@ -1,0 +1,4 @@
+namespace SyvoMex.Network
+{
+    public delegate void NotifyTcpReceivedObjectTerminateEventHandler(TcpReceivedObject sender);
+}

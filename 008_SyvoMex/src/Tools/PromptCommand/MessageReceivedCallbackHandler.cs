@@ -1,0 +1,4 @@
+namespace SyvoMex.Tools.PromptCommand
+{
+    public delegate void MessageReceivedCallbackHandler(string stdout, string stderr);
+}
