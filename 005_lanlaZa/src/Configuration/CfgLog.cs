@@ -1,4 +1,3 @@
-using lanlaZa.Tools.Flags;
 
 namespace lanlaZa.Configuration
 {

@@ -183,10 +183,49 @@ namespace lanlaZa.Error
 						}
 					}
 
+
+					if (o is JalnotorAuthentication.JalnotorLicenceRequest)
+					{
+						if (null != (o as JalnotorAuthentication.JalnotorLicenceRequest).Request)
+						{
+							clientId = (o as JalnotorAuthentication.JalnotorLicenceRequest).Request.ClientId;
+							requestId = (o as JalnotorAuthentication.JalnotorLicenceRequest).Request.RequestId;
+						}
+						else
+						{
+							retCode = ErrorServiceHandlerBase.ERR_INVALID_REQUEST_OBJECT;
+						}
+					}
+
+					if (o is JalnotorAuthentication.JalnotorUserRightsRequest)
+					{
+						if (null != (o as JalnotorAuthentication.JalnotorUserRightsRequest).Request)
+						{
+							clientId = (o as JalnotorAuthentication.JalnotorUserRightsRequest).Request.ClientId;
+							requestId = (o as JalnotorAuthentication.JalnotorUserRightsRequest).Request.RequestId;
+						}
+						else
+						{
+							retCode = ErrorServiceHandlerBase.ERR_INVALID_REQUEST_OBJECT;
+						}
+					}
+
+					if (o is JalnotorCommon.JalnotorConfigurationRequest)
+					{
+						if (null != (o as JalnotorCommon.JalnotorConfigurationRequest).Request)
+						{
+							clientId = (o as JalnotorCommon.JalnotorConfigurationRequest).Request.ClientId;
+							requestId = (o as JalnotorCommon.JalnotorConfigurationRequest).Request.RequestId;
+						}
+						else
+						{
+							retCode = ErrorServiceHandlerBase.ERR_INVALID_REQUEST_OBJECT;
+						}
+					}
 				}
 
 				/* check common fields */
-				if (string.IsNullOrEmpty(clientId) || string.IsNullOrEmpty(requestId))
+				if (ErrorServiceHandlerBase.ERR_OK == retCode && (string.IsNullOrEmpty(clientId) || string.IsNullOrEmpty(requestId)))
 				{
 					retCode = ErrorServiceHandlerBase.ERR_INVALID_REQUEST_OBJECT;
 				}
@@ -329,7 +368,7 @@ namespace lanlaZa.Error
 				LastErrorMessage = ErrorServiceHandlerBase.getErrorMessage(res),
 				LastExceptionMessage = err,
 				ClientId = request?.Request?.ClientId ?? string.Empty,
-				RequestId = request?.Request?.SessionId ?? string.Empty
+				RequestId = request?.Request?.RequestId ?? string.Empty
 			};
 		}
 

@@ -16,14 +16,14 @@ namespace lanlaZa.Interfaces.Bluetooth
         uint initialize(object obj);
         uint release(object obj);
         uint startBluetoothScanner(object obj);
-        Task<uint> startBluetoothScannerAsync(object obj);
+        Task<uint> startBluetoothScannerAsync(object obj = null);
         List<BleScannedDevice> getLastScannedDevices();
         uint stopBluetoothScanner(object obj);
-        Task<uint> stopBluetoothScannerAsync(object obj);
+        Task<uint> stopBluetoothScannerAsync(object obj = null);
         uint setScannerFilter(BleScanFilter filter);
         BleScanFilter getScannerFilter();
         Task<uint> connectDeviceAsync(string macAddress);
-        Task<uint> disconnectDeviceAsync(object obj);
+        Task<uint> disconnectDeviceAsync(object obj = null);
         Task<Tuple<uint, string>> sendCommandAsync(BleConnectedCommand command);
     }
 }

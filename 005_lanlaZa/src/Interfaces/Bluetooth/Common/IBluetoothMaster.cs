@@ -1,5 +1,4 @@
 using JalnotorCommon;
-using JalnotorCommon.Grpc;
 
 using ElbeTec;
 
