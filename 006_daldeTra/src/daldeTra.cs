@@ -189,8 +189,7 @@ namespace daldeTra
                             SyvoMex.Model.Users.UserAuthenticate newUser = new SyvoMex.Model.Users.UserAuthenticate();
                             newUser.StrLogin = user.Username;
                             newUser.StrUserPassword = user.Password;
-                            newUser.ERole = user.Role.ToString().Equals(SyvoMex.Model.Users.EnuUserType.USER_ADMIN.ToString())
-                                ? SyvoMex.Model.Users.EnuUserType.USER_ADMIN : SyvoMex.Model.Users.EnuUserType.USER_NORMAL;
+                            newUser.ERole = SyvoMex.Model.Users.UserRoles.getRoleFromStringEnum(user.Role);
                             newUser.ExpirationDate = UserTranslateTools.getDate(user.Expirationdate);
                             listResults.Add(newUser);
                         }
@@ -416,7 +415,7 @@ namespace daldeTra
                     {
                         return SyvoMex.Error.ErrorServiceHandlerBase.ERR_OK;
                     }
-                    return SyvoMex.Error.ErrorServiceHandlerClient.ERR_LICENCE_MAX_INSTANCE_REACHED;
+                    return SyvoMex.Error.ErrorServiceHandlerClient.ERR_KO;
                 }
                 catch (Exception e)
                 {
@@ -443,7 +442,7 @@ namespace daldeTra
                             {
                                 EnrolledInstances = right.EnrolledInstances,
                                 MaximumInstances = right.MaximumInstances,
-                                Feature = SyvoMex.Model.Licence.TranslateEnuFeature.toEnum(right.Feature),
+                                Feature = LicenceWrapper.FromString(right.Feature),
                                 ExpirationDate = DateTime.FromBinary(right.ExpirationDate)
                             };
                             rightsUser.Add(user);

@@ -33,7 +33,7 @@ namespace daldeTra.Core.Bluetooth.Connector
             bool isContain = false;
             foreach (KeyValuePair<CfgBluetooth, ElbeTecClient> entry in m_poolClients)
             {
-                if (entry.Key.host.Equals(cfg.host))
+                if (entry.Key.host.Equals(cfg.host) && entry.Key.port == cfg.port)
                 {
                     isContain = true;
                     break;
@@ -59,7 +59,6 @@ namespace daldeTra.Core.Bluetooth.Connector
                     UInt32 err_auth = authenticateClient(config, _clients);
                     if (ErrorServiceHandlerBase.ERR_OK != err_auth)
                     {
-                        removeClient(config.id);
                         LoggerHandler.getInstance().Logger.add(new LogItem("[BluetoothBasePool]\t[addClient]\tRemove the client to the list because cannot authenticate id=" + config.id + " !"
                             , EnuLogLevel.LOG_ERROR));
                     }
@@ -197,7 +196,7 @@ namespace daldeTra.Core.Bluetooth.Connector
         /// <returns>Each error code. Otherwise a failure code or an exception raised.</returns>
         private UInt32 disconnectClient(CfgBluetooth config)
         {
-            ElbeTecClient Client = get(config.id);
+            ElbeTecClient Client = (null != config) ? get(config.id) : null;
             if ((null != Client) && (null != config))
             {
                 // Try to close the authentication
@@ -215,7 +214,7 @@ namespace daldeTra.Core.Bluetooth.Connector
                 return ErrorServiceHandlerBase.ERR_OK;
             }
             LoggerHandler.getInstance().Logger.add(new LogItem("[BluetoothBasePool]\t[disconnectClient]\tCannot find the target id="
-                   + config.id + " to authenticate !", EnuLogLevel.LOG_ERROR));
+                   + config?.id + " to authenticate !", EnuLogLevel.LOG_ERROR));
             return ErrorServiceHandlerBase.ERR_BLUEMASTER_UNFOUND_ID_FOR_AUTHENTICATION;
         }
 

@@ -1,20 +1,16 @@
 using System;
 
 using JalnotorCommon;
-using JalnotorCompanyProperties;
 
 using SyvoMex.Error;
 using SyvoMex.Log;
 
 using jalnotorMicroservicesGrpc.Constant;
 
-using Authentication;
 
 using lanlaZa.Error;
 
-using lanlaZa.Lib;
 using lanlaZa.Configuration;
-using lanlaZa.Database;
 using lanlaZa.Interfaces;
 using lanlaZa.Interfaces.Service;
 
@@ -67,7 +63,7 @@ namespace lanlaZa.Controller.Authentication
 
                 if(string.IsNullOrEmpty(certificate))
                 {
-                    throw new SyvoMexException(ErrorServiceHandlerBase.ERR_INVALID_LOGIN);
+                    throw new SyvoMexException(ErrorServiceHandlerBase.ERR_INVALID_CERTIFICATE);
                 }
 
                 uint    ret             = ErrorServiceHandlerBase.ERR_OK;
@@ -169,7 +165,7 @@ namespace lanlaZa.Controller.Authentication
                 //
                 uint ret = login((config as CfgAuthentication).login, (config as CfgAuthentication).password);
 
-                return true;
+                return ErrorServiceHandlerBase.ERR_OK == ret;
             }
 
             return false;

@@ -497,7 +497,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
 
                 // Update all services Ids
                 ElbeTecMasterScanRequest request = new ElbeTecMasterScanRequest();
-                request.ScanMode = ElbeTecMasterScanRequest.Types.ScanMode.Start;
+                request.ScanMode = ElbeTecMasterScanRequest.Types.ScanMode.Stop;
                 foreach (string stopId in stopServiceIds)
                 {
                     request.TargetServicesId.Add(stopId);

@@ -136,7 +136,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 ElbeTecOtapMicroserviceStatus result = new ElbeTecOtapMicroserviceStatus();
                 result.LastError = new JalnotorError();
                 result.LastError.LastErrorMessage = ex.Message;
-                result.LastError.LastExceptionMessage = ex.InnerException?.Message;
+                result.LastError.LastExceptionMessage = ex.InnerException?.Message ?? string.Empty;
                 result.LastError.Error = ErrorServiceHandlerClient.ERR_UNHANDLED_EXCEPTION;
                 return result;
             }

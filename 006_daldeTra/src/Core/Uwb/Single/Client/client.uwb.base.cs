@@ -15,7 +15,6 @@ using jalnotorMicroservicesGrpc;
 using daldeTra.Tools;
 
 using daldeTra.Core;
-using daldeTra.Core.Uwb.Types;
 using daldeTra.Core.Uwb.Single.Interfaces;
 
 namespace daldeTra.Core.Uwb.Single.Client
