@@ -347,6 +347,8 @@ namespace renroFen.Core.Grpc.Services
                             {
                                 JalnotorAuthenticationConfiguration.getInstance().Logger.add(new LogItem(string.Format(
                                     "[LoadLicence] The current licence seems to be invalid and cannot be store in the authentication module, error code : {0}", result)));
+                                err.Error = result;
+                                err.LastErrorMessage = ErrorServiceHandlerBase.getErrorMessage(err.Error);
                             }
                         }
                         else
@@ -406,8 +408,12 @@ namespace renroFen.Core.Grpc.Services
                                     "[RevokeLicence] A new licence has been removed into the authentication module.", new object[] { })));
                             }
                             else
+                            {
                                 JalnotorAuthenticationConfiguration.getInstance().Logger.add(new LogItem(string.Format(
                                     "[RevokeLicence] The current licence seems to be invalid and cannot be removed from the authentication module, error code : {0}", result)));
+                                err.Error = result;
+                                err.LastErrorMessage = ErrorServiceHandlerBase.getErrorMessage(err.Error);
+                            }
                         }
                         else
                         {
@@ -467,7 +473,7 @@ namespace renroFen.Core.Grpc.Services
 
             JalnotorAuthenticationConfiguration.getInstance().Logger.add(new LogItem(string.Format("[ENTER][CheckUserRights] Enter in function to check the user rights for a specific user",
                     err.Error)));
-            return await System.Threading.Tasks.Task.FromResult(new JalnotorUserRightsResponse() { IsAllowed = ret });
+            return await System.Threading.Tasks.Task.FromResult(new JalnotorUserRightsResponse() { IsAllowed = ret, Error = err.Clone() });
         }
 
         public override async System.Threading.Tasks.Task<JalnotorUserRightsResponse> EnrollInstance(JalnotorUserRightsRequest request, ServerCallContext context)
