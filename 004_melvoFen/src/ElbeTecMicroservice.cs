@@ -36,6 +36,10 @@ namespace melvoFen
             {
                 m_logger.LogInformation("Starting ElbeTecMicroservice Daemon...");
 
+                /// Setup authentication module by default. It's up to administrator / developer to change it and update resource and user base in consequence
+                AuthenticationConnector connector = new AuthenticationConnector();
+                AuthenticationController.getInstance().setConnector(connector);
+
                 /// Update default configuration (order of update is important due to configuration level priority)
                 if (BleMicroServiceConfiguration.getInstance().update())
                 {
@@ -45,10 +49,6 @@ namespace melvoFen
                 {
                     m_logger.LogInformation("Cannot update configuration");
                 }
-
-                /// Setup authentication module by default. It's up to administrator / developer to change it and update resource and user base in consequence
-                AuthenticationConnector connector = new AuthenticationConnector();
-                AuthenticationController.getInstance().setConnector(connector);
             }
             catch (Exception e)
             {

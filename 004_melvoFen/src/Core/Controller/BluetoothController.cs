@@ -21,8 +21,8 @@ namespace melvoFen.Core.Controller
     /// <summary>
     /// Controller for bluetooth service
     /// This controller handle bluetooth microservice request
-    /// The interface to use for bluetooth functionalities is configured
-    /// in config file
+    /// The interface to use for bluetooth functionalities follows the
+    /// operating system: BlueZ on Linux, WinRT elsewhere
     /// </summary>
     public class BluetoothController : IBluetoothConnector
     {
@@ -93,7 +93,7 @@ namespace melvoFen.Core.Controller
         /// This value decides which adapter updateAdapters builds and is also the name reported by
         /// getConnectorName.
         /// </summary>
-        private enuBluetoothInterface eBluetoothTypeInterface = enuBluetoothInterface.bluetoothWindows;
+        private enuBluetoothInterface eBluetoothTypeInterface = RuntimeInformation.IsOSPlatform(OSPlatform.Linux) ? enuBluetoothInterface.bluetoothRPi : enuBluetoothInterface.bluetoothWindows;
 
         /// <summary>
         /// Internal reference to the manager of all the discovered devices
@@ -162,9 +162,8 @@ namespace melvoFen.Core.Controller
         /// </summary>
         private void updateAdapters()
         {
-            // The selected type is fixed at field initialization, so only the Windows branch runs
-            // unless that default is changed; types other than YesMan, RPi and Windows leave the
-            // connector null.
+            // The selected type is fixed at field initialization, from the operating system; types
+            // other than YesMan, RPi and Windows leave the connector null.
             if (eBluetoothTypeInterface.Equals(enuBluetoothInterface.bluetoothYesMan))
             {
                 m_internalConnector = new MockedBluetoothYESMAN();
@@ -320,7 +319,7 @@ namespace melvoFen.Core.Controller
         /// </summary>
         /// <param name="obj"></param>
         /// <returns></returns>
-        public async Task<uint> startBluetoothScannerAsync(object obj)
+        public async Task<uint> startBluetoothScannerAsync(object obj = null)
         {
             if (m_internalConnector != null)
             {
@@ -335,7 +334,7 @@ namespace melvoFen.Core.Controller
                 if (ErrorServiceHandlerBase.ERR_OK == uiResult)
                 {
                     // Update microservice current state
-                    bluetoothMicroserviceState.setCurrentState(ElbeTecMicroserviceStatus.Types.ScannerStatus.Scanning);
+                    bluetoothMicroserviceState.setCurrentState(ElbeTecMicroserviceStatus.Types.ScannerStatus.Start);
                 }
 
                 return uiResult;
@@ -358,7 +357,7 @@ namespace melvoFen.Core.Controller
                 if (ErrorServiceHandlerBase.ERR_OK == uiResult)
                 {
                     // Update microservice current state
-                    bluetoothMicroserviceState.setCurrentState(ElbeTecMicroserviceStatus.Types.ScannerStatus.Scanning);
+                    bluetoothMicroserviceState.setCurrentState(ElbeTecMicroserviceStatus.Types.ScannerStatus.Start);
                 }
                 return uiResult;
             }
@@ -410,7 +409,7 @@ namespace melvoFen.Core.Controller
         /// </summary>
         /// <param name="obj"></param>
         /// <returns></returns>
-        public async Task<uint> stopBluetoothScannerAsync(object obj)
+        public async Task<uint> stopBluetoothScannerAsync(object obj = null)
         {
             if (m_internalConnector != null)
             {
@@ -565,7 +564,7 @@ namespace melvoFen.Core.Controller
                 m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.connectDevice);
 
                 // Update microservice current state
-                bluetoothMicroserviceState.setCurrentState(ElbeTecMicroserviceStatus.Types.ScannerStatus.ConnectionSubscribing);
+                bluetoothMicroserviceState.setCurrentState(ElbeTecMicroserviceStatus.Types.ScannerStatus.Connecting);
 
                 // Asynchr connect
                 uint uiResult = await m_internalConnector.connectDeviceAsync(macAddress);
@@ -573,7 +572,7 @@ namespace melvoFen.Core.Controller
                 // Update microservice current state
                 if (ErrorServiceHandlerBase.ERR_OK == uiResult)
                 {
-                    bluetoothMicroserviceState.setCurrentState(ElbeTecMicroserviceStatus.Types.ScannerStatus.ConnectionEstablished);
+                    bluetoothMicroserviceState.setCurrentState(ElbeTecMicroserviceStatus.Types.ScannerStatus.Connected);
                 }
                 else
                 {
@@ -596,7 +595,7 @@ namespace melvoFen.Core.Controller
         /// </summary>
         /// <param name="obj"></param>
         /// <returns></returns>
-        public async Task<uint> disconnectDeviceAsync(object obj)
+        public async Task<uint> disconnectDeviceAsync(object obj = null)
         {
             if (m_internalConnector != null)
             {
@@ -653,7 +652,7 @@ namespace melvoFen.Core.Controller
                 m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.sendCommand);
 
                 // Control current state
-                if (bluetoothMicroserviceState.getCurrentState().Equals(ElbeTecMicroserviceStatus.Types.ScannerStatus.ConnectionEstablished))
+                if (bluetoothMicroserviceState.getCurrentState().Equals(ElbeTecMicroserviceStatus.Types.ScannerStatus.Connected))
                 {
                     return await m_internalConnector.sendCommandAsync(command);
                 }

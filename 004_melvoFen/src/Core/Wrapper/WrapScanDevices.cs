@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using Windows.Devices.Bluetooth.Advertisement;
 using Windows.Storage.Streams;
 using lanlaZa.Model.Bluetooth;
-using bluez.DBus;
+using Linux.Bluetooth;
 
 namespace melvoFen.Core.Wrapper
 {

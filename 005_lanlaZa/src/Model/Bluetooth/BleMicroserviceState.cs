@@ -1,22 +1,23 @@
 using System.Threading;
+using ElbeTec;
 
 namespace lanlaZa.Model.Bluetooth
 {
     /// <summary>
-    /// Shared state read and written under one mutex; it starts as pending.
+    /// Shared state read and written under one mutex; it starts as idle.
     /// </summary>
     public class BleMicroserviceState
     {
 
-        private EnuMicroserviceState m_state=EnuMicroserviceState.pending;
+        private ElbeTecMicroserviceStatus.Types.ScannerStatus m_state=ElbeTecMicroserviceStatus.Types.ScannerStatus.Idle;
 
         private Mutex m_mutex = new Mutex();
         public BleMicroserviceState() { }
 
-        public EnuMicroserviceState getCurrentState() {
+        public ElbeTecMicroserviceStatus.Types.ScannerStatus getCurrentState() {
 
             // Returned only if the wait does not succeed and the state is not read.
-            EnuMicroserviceState currentState = EnuMicroserviceState.unknown;
+            ElbeTecMicroserviceStatus.Types.ScannerStatus currentState = ElbeTecMicroserviceStatus.Types.ScannerStatus.Unknown;
             if (m_mutex.WaitOne())
             {
                 currentState = m_state;
@@ -26,7 +27,7 @@ namespace lanlaZa.Model.Bluetooth
             return currentState;
         }
 
-        public void setCurrentState(EnuMicroserviceState state) {
+        public void setCurrentState(ElbeTecMicroserviceStatus.Types.ScannerStatus state) {
 
             if (m_mutex.WaitOne())
             {

@@ -17,7 +17,14 @@ namespace lanlaZa.Model.Bluetooth
             GetResults,
             SendCommand,
             InternalConnect,
-            InternalDisconnect
+            InternalDisconnect,
+
+            startScanner = ScanStart,
+            stopScanner = ScanStop,
+            getLastDevicesScanned = GetResults,
+            sendCommand = SendCommand,
+            connectDevice = InternalConnect,
+            disconnectDevice = InternalDisconnect
         }
  
         private uint m_uiCountNumberStartScan = 0;

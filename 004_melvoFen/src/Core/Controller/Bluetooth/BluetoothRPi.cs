@@ -1,4 +1,4 @@
-using bluez.DBus;
+using Linux.Bluetooth;
 using SyvoMex.Error;
 using SyvoMex.Log;
 using melvoFen.Core.Configuration;

@@ -81,6 +81,7 @@ namespace melvoFen.Core.Controller.Bluetooth
             try
             {
                 // ----------------------------------------------------------------------
+                watcher.Received -= Watcher_Received;
                 watcher.Received += Watcher_Received;
                 watcher.Start();
 
@@ -106,6 +107,8 @@ namespace melvoFen.Core.Controller.Bluetooth
         // -----------------------------------------------------------------------------------
         public async Task<uint> stopBluetoothScannerAsync(object obj)
         {
+            watcher.Stop();
+            watcher.Received -= Watcher_Received;
             return await Task.FromResult(ErrorServiceHandlerBase.ERR_OK);
         }
 

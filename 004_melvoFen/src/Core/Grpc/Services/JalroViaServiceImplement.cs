@@ -3,6 +3,7 @@ using ElbeTec;
 using JalnotorCommon;
 using SyvoMex.Log;
 using Grpc.Core;
+using Grpc.Core.Utils;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -733,25 +734,25 @@ namespace melvoFen.Core.Grpc.Services
                         // AllValuesRequired ignores MaxLogValues and returns every stored line.
                         if (request.AllValuesRequired)
                         {
-                            nbValues2Return = (uint)LoggerHandler.getInstance().Logger.Items.Count;
+                            nbValues2Return = (uint)BleMicroServiceConfiguration.getInstance().Logger.Items.Count;
                         }
                         else
                         {
                             // Caps the request to the number of lines held. For example,
                             // MaxLogValues = 100 with 40 items returns 40.
-                            nbValues2Return = Math.Min(request.MaxLogValues, (uint)LoggerHandler.getInstance().Logger.Items.Count);
+                            nbValues2Return = Math.Min(request.MaxLogValues, (uint)BleMicroServiceConfiguration.getInstance().Logger.Items.Count);
                         }
                         BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][GetLogInformations] User request to export {nbValues2Return} lines of log", EnuLogLevel.LOG_LEVEL_INFO));
-                        if ((LoggerHandler.getInstance().Logger.Items.Count - nbValues2Return) >= 0)
+                        if ((BleMicroServiceConfiguration.getInstance().Logger.Items.Count - nbValues2Return) >= 0)
                         {
                             for (int i = 0; i < nbValues2Return; i++)
                             {
                                 // Walks the log from the end, so the newest lines come first. For
                                 // example, with 5 items and 3 requested, it reads indices 4, 3, 2.
-                                int indices2Get = LoggerHandler.getInstance().Logger.Items.Count - 1 - i;
+                                int indices2Get = BleMicroServiceConfiguration.getInstance().Logger.Items.Count - 1 - i;
                                 if (indices2Get >= 0)
                                 {
-                                    response.LogValues.Add(LoggerHandler.getInstance().Logger.Items[indices2Get].getLine());
+                                    response.LogValues.Add(BleMicroServiceConfiguration.getInstance().Logger.Items[indices2Get].getLine());
                                 }
                             }
                         }
@@ -825,14 +826,19 @@ namespace melvoFen.Core.Grpc.Services
                     uint sessionIsValid = AuthenticationController.getInstance().isSessionAllowed(request.Request.SessionId, request.Request.ClientId);
                     if (ERR_OK == sessionIsValid)
                     {
-                        String oldHostname = String.Empty;
-                        uint oldPort = 0;
+                        String oldHostname = BleMicroServiceConfiguration.getInstance().ConfigAuthentication.host;
+                        uint oldPort = (uint)BleMicroServiceConfiguration.getInstance().ConfigAuthentication.port;
                         // reconnect returns false when the given host and port cannot be used.
                         // That case is reported as ERR_INVALID_HOST_ADDRESS.
                         if (!AuthenticationController.getInstance().reconnect(request.Hostname, request.Port))
                         {
                             AuthenticationController.getInstance().reconnect(oldHostname, oldPort);
                             errorTraceBase.Error = ERR_INVALID_HOST_ADDRESS;
+                        }
+                        else
+                        {
+                            BleMicroServiceConfiguration.getInstance().ConfigAuthentication.host = request.Hostname;
+                            BleMicroServiceConfiguration.getInstance().ConfigAuthentication.port = (int)request.Port;
                         }
                     }
                     else
