@@ -1,6 +1,5 @@
 using System;
 using NorteVo.Model.Wirepas;
-using NorteVo.Model.Wirepas.Convertor;
 using NorteVo.Model.Wirepas.Parser;
 using NorteVo.Model.Wirepas.Payload.DataItems;
 using NorteVo.Model.Wirepas.Tools;

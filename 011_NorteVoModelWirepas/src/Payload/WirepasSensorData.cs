@@ -68,9 +68,9 @@ namespace NorteVo.Model.Wirepas.Payload
                     Buffer.BlockCopy(_ba, offset, data, 0, item.blockSize);
 
                     // Lets invert AngX, AngY, AngZ byte data here!
-                    if (item.blockName.Equals(ParserFactory.KEY_SENSOR_DATA_ANG_X) ||
+                    if ((item.blockName.Equals(ParserFactory.KEY_SENSOR_DATA_ANG_X) ||
                         item.blockName.Equals(ParserFactory.KEY_SENSOR_DATA_ANG_Y) ||
-                        item.blockName.Equals(ParserFactory.KEY_SENSOR_DATA_ANG_Z) && 2 == data.Length)
+                        item.blockName.Equals(ParserFactory.KEY_SENSOR_DATA_ANG_Z)) && 2 == data.Length)
                         Array.Reverse(data, 0, 2);
 
                     item.ParseFromBytes(data);
