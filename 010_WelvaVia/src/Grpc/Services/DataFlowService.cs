@@ -121,6 +121,10 @@ namespace WelvaVia.Grpc.Services
 
                         await Task.Delay(10);
                     } while (continueStreaming);
+
+                    // The client cancelled: its queue and its subscription go with it.
+                    RenroRioDatapacketHandler.getInstance().RemoveClient(request.Request.ClientId);
+                    m_internal_subscriber.Unsubscribe(new MqttSubscribeInfo { Sub_broker_address = request.BrokerAdress, Sub_broker_port = request.BrokerPort, Client_Id = request.Request.ClientId }, new string[] { "#" });
                 }
                 else
                 {
@@ -196,18 +200,18 @@ namespace WelvaVia.Grpc.Services
                 {
                     WirepasMessage msg = new WirepasMessage { SendPacketReq = sendPacketReq };
                     SolviNorPublisher o_solviNorPublisher = new SolviNorPublisher();
-                    o_solviNorPublisher.PublishMessage(NorteVoConstant.SEND_PACKET_TOPIC + "wm-evk/" + sendPacketReq.Header.SinkId, msg);
+                    bool published = o_solviNorPublisher.PublishMessage(NorteVoConstant.SEND_PACKET_TOPIC + "wm-evk/" + sendPacketReq.Header.SinkId, msg);
 
                     RenroRioStateController.getInstance().Logger.add(new LogItem("[DataFlowService]\tLeaving SendRenroRioCommand"));
-                    return Task.FromResult(new SendPacketResp { Header = new ResponseHeader { ReqId = sendPacketReq.Header.ReqId } });
+                    return Task.FromResult(new SendPacketResp { Header = new ResponseHeader { ReqId = sendPacketReq.Header.ReqId, Res = published ? ErrorCode.Ok : ErrorCode.InternalError } });
                 }
-                return Task.FromResult(new SendPacketResp { Header = new ResponseHeader { ReqId = sendPacketReq.Header.ReqId } });
+                return Task.FromResult(new SendPacketResp { Header = new ResponseHeader { ReqId = sendPacketReq.Header.ReqId, Res = ErrorCode.AccessDenied } });
             }
             catch (System.Exception e)
             {
                 Console.WriteLine(e.Message);
                 RenroRioStateController.getInstance().Logger.add(new LogItem("[DataFlowService]\tLeaving SendRenroRioCommand with exception : " + e.Message));
-                return Task.FromResult(new SendPacketResp { Header = new ResponseHeader { ReqId = sendPacketReq.Header.ReqId, Res = ErrorCode.InternalError } });
+                return Task.FromResult(new SendPacketResp { Header = new ResponseHeader { ReqId = sendPacketReq.Header?.ReqId ?? 0, Res = ErrorCode.InternalError } });
             }
         }
 
@@ -237,8 +241,7 @@ namespace WelvaVia.Grpc.Services
             catch (System.Exception e)
             {
                 Console.WriteLine(e.Message);
-                res.LastError.Error = ErrorServiceHandlerBase.ERR_UNHANDLED_EXCEPTION;
-                res.LastError.LastExceptionMessage = e.Message;
+                res.LastError = new JalnotorCommon.JalnotorError { Error = ErrorServiceHandlerBase.ERR_UNHANDLED_EXCEPTION, LastExceptionMessage = e.Message };
             }
             RenroRioStateController.getInstance().Logger.add(new LogItem("[DataFlowService]\tLeaving GetServiceStatus"));
             return Task.FromResult(res);
