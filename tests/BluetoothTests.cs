@@ -53,6 +53,7 @@ namespace Tests
             List<ElbeTecScanResultItem> all = WaitForDevices(client, 3);
             Assert.Contains(all, d => d.MacAddress == TAG && d.LocalName == "tag-uart" && d.Rssi == -60);
             Assert.Contains(all, d => d.MacAddress == "AA:BB:CC:00:00:02" && d.ManufacturerData.Single().Contains("10-20"));
+            Assert.Contains(all, d => d.MacAddress == "AA:BB:CC:00:00:01" && d.Payload.StartsWith("0201060516" + "6e2a3408"));
 
             Assert.Equal(ErrorServiceHandlerBase.ERR_OK, client.StartListening(new ElbeTecFilter { FilterType = ElbeTecFilter.Types.FilterType.FilterByRssi, MaximumRssi = -55 }));
             List<ElbeTecScanResultItem> near = WaitForDevices(client, 1);
@@ -92,6 +93,18 @@ namespace Tests
         }
 
         [Fact]
+        public void SetConfigurationReconnectsAndRollsBack()
+        {
+            ElbeTecPublicService.ElbeTecPublicServiceClient raw = new ElbeTecPublicService.ElbeTecPublicServiceClient(new Grpc.Core.Channel("127.0.0.1", 50051, Grpc.Core.ChannelCredentials.Insecure));
+            JalnotorCommon.JalnotorInputBaseRequest request = new JalnotorCommon.JalnotorInputBaseRequest { ClientId = Guid.NewGuid().ToString(), RequestId = "r1" };
+            request.SessionId = raw.Connect(new JalnotorAuthentication.JalnotorAuthenticationRequest { Request = request, Login = "admin", Certificate = "admin" }).SessionId;
+
+            Assert.Equal(ErrorServiceHandlerBase.ERR_OK, raw.SetConfiguration(new JalnotorCommon.JalnotorConfigurationRequest { Request = request, Hostname = "127.0.0.1", Port = 50050 }).Error);
+            Assert.Equal(ErrorServiceHandlerBase.ERR_INVALID_HOST_ADDRESS, raw.SetConfiguration(new JalnotorCommon.JalnotorConfigurationRequest { Request = request, Hostname = "127.0.0.1", Port = 1 }).Error);
+            Assert.NotNull(Connected(new BluetoothBasePool()));
+        }
+
+        [Fact]
         public void StatusLogUserInformationsAndConfiguration()
         {
             ElbeTecClient client = Connected(new BluetoothBasePool());
@@ -99,6 +112,7 @@ namespace Tests
             ElbeTecMicroserviceStatus status = client.GetStatusService();
             Assert.Equal("base-7", status.UserInformations.UserSpecificName);
             Assert.Equal(jalnotorMicroservicesGrpc.Constant.JalnotorGrpcConstants.DEFAULT_BLUETOOTH_BASE_NAME, status.MicroserviceInfos.ServiceName);
+            Assert.Matches("^ScanStart:\\d+;ScanStop:\\d+;GetResults:\\d+;SendCommand:\\d+;", status.StatisticsSummary.StatsFunctionCall);
 
             List<string> log = client.getLog(3);
             Assert.Equal(3, log.Count);

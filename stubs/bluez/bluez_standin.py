@@ -21,11 +21,13 @@ NORDIC_UART_RX = '6e400003-b5a3-f393-e0a9-e50e24dcca9e'
 TAG_PASSWORD = '1234'
 TAG_ADDRESS = 'C0:FF:EE:00:00:01'
 
-# address, alias, RSSI, company id and manufacturer data
+TEMPERATURE_SERVICE = '00002a6e-0000-1000-8000-00805f9b34fb'
+
+# address, alias, RSSI, company id, manufacturer data, service data
 ADVERTISERS = [
-    ('AA:BB:CC:00:00:01', 'beacon-1', -48, 0x0059, [0x01, 0x02, 0x03]),
-    ('AA:BB:CC:00:00:02', 'beacon-2', -71, 0x004C, [0x10, 0x20]),
-    (TAG_ADDRESS, 'tag-uart', -60, 0x0059, [0xCA, 0xFE]),
+    ('AA:BB:CC:00:00:01', 'beacon-1', -48, 0x0059, [0x01, 0x02, 0x03], {TEMPERATURE_SERVICE: [0x34, 0x08]}),
+    ('AA:BB:CC:00:00:02', 'beacon-2', -71, 0x004C, [0x10, 0x20], {}),
+    (TAG_ADDRESS, 'tag-uart', -60, 0x0059, [0xCA, 0xFE], {}),
 ]
 
 tag_registers = {}
@@ -88,14 +90,16 @@ def load(mock, parameters):
         ('StopDiscovery', '', '', "self.UpdateProperties('org.bluez.Adapter1', {'Discovering': dbus.Boolean(False, variant_level=1)})"),
     ])
 
-    for address, alias, rssi, company, data in ADVERTISERS:
+    for address, alias, rssi, company, data, service_data in ADVERTISERS:
         path = mock.AddDevice('hci0', address, alias)
         props = mockobject.objects[path].props['org.bluez.Device1']
         props['RSSI'] = dbus.Int16(rssi, variant_level=1)
         props['ManufacturerData'] = dbus.Dictionary(
             {dbus.UInt16(company): dbus.Array([dbus.Byte(b) for b in data], signature='y', variant_level=1)},
             signature='qv', variant_level=1)
-        props['ServiceData'] = dbus.Dictionary({}, signature='sv', variant_level=1)
+        props['ServiceData'] = dbus.Dictionary(
+            {uuid: dbus.Array([dbus.Byte(b) for b in value], signature='y', variant_level=1) for uuid, value in service_data.items()},
+            signature='sv', variant_level=1)
         props['AdvertisingFlags'] = dbus.Array([], signature='y', variant_level=1)
         props['AdvertisingData'] = dbus.Dictionary({}, signature='yv', variant_level=1)
 
