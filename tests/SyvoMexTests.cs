@@ -103,7 +103,7 @@ namespace Tests
         {
             string json = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../stubs/versioning/softwares.json"));
             HttpListener listener = new HttpListener();
-            int port = 18000 + Environment.ProcessId % 1000;
+            int port = 17000 + Environment.ProcessId % 1000;
             listener.Prefixes.Add($"http://127.0.0.1:{port}/");
             listener.Start();
             listener.BeginGetContext(ar =>

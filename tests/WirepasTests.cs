@@ -43,7 +43,7 @@ namespace Tests
                     Thread.Sleep(200);
                     string topic = gateway.PublishReceived(0x42, 238, 238, new byte[] { 0x07, 0x00, 0x00, 0xB4 });
                     Task<bool> next = stream.ResponseStream.MoveNext(timeout.Token);
-                    if (await Task.WhenAny(next, Task.Delay(500)) == next && next.Result && stream.ResponseStream.Current.Topic == topic)
+                    if (await Task.WhenAny(next, Task.Delay(500)) == next && await next && stream.ResponseStream.Current.Topic == topic)
                         packet = stream.ResponseStream.Current;
                 }
                 Assert.NotNull(packet);
