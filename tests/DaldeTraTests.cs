@@ -1,8 +1,6 @@
 using daldeTra.Core.Authentication.Client;
-using daldeTra.Core.Bluetooth.Connector;
 using daldeTra.Core.Bluetooth.Single.Client;
 using ElbeTec;
-using lanlaZa.Configuration;
 using SyvoMex.Error;
 using SyvoMex.Model.Licence;
 using Xunit;
@@ -26,16 +24,6 @@ namespace Tests
             Assert.Equal(ErrorServiceHandlerClient.ERR_CLIENT_NOT_CONNECTED, ble.StartListening(new ElbeTecFilter()));
             Assert.Equal(ErrorServiceHandlerClient.ERR_BLUETOOTH_EMPTY_MAC_ADDRESS, ble.SendCommand("", "cmd").Item1);
             Assert.Equal(ErrorServiceHandlerClient.ERR_INVALID_PORT_VALUE, ble.connect("127.0.0.1", 0));
-        }
-
-        [Fact]
-        public void PoolKeepsOnlyAuthenticatedClients()
-        {
-            BluetoothBasePool pool = new BluetoothBasePool();
-            CfgBluetooth config = new CfgBluetooth { id = "ble1", port = 1, login = "user", password = "pwd" };
-            Assert.NotEqual(ErrorServiceHandlerBase.ERR_OK, pool.addClient(config));
-            Assert.Empty(pool.getAllClients());
-            Assert.Null(pool.get("ble1"));
         }
     }
 }

@@ -50,11 +50,12 @@ namespace Tests
             Assert.Equal(0x0E10u, nodeDiag.NodeDiagResults.Voltage);
             Assert.Equal(0x0DCCBBAAu, nodeDiag.NodeDiagResults.Next_hop_address_1);
 
-            WirepasDiagnostics boot = Assert.IsType<WirepasDiagnostics>(Decode(255, new byte[] { 5, 1, 0, 2, 3, 5, 9, 0x11, 2, 1, 0x2A, 0, 0, 0, 0xEF, 0xBE, 0, 0, 0, 0, 0, 0 }, 254));
+            WirepasDiagnostics boot = Assert.IsType<WirepasDiagnostics>(Decode(255, new byte[] { 5, 1, 0, 2, 3, 5, 9, 0x11, 2, 1, 0x45, 0x23, 0x01, 0, 0xEF, 0xBE, 0, 0, 0x01, 0, 0xFF, 0x7F }, 254));
             Assert.Equal(5u, boot.BootDiagResults.boot_count);
             Assert.Equal(5u, boot.BootDiagResults.sw_major_version);
-            Assert.Equal(42u, boot.BootDiagResults.boot_line_number);
+            Assert.Equal(0x12345u, boot.BootDiagResults.boot_line_number);
             Assert.Equal(0xBEEFu, boot.BootDiagResults.file_hash);
+            Assert.Equal(2147418113u, boot.BootDiagResults.stack_trace);
         }
 
         [Fact]
@@ -86,6 +87,11 @@ namespace Tests
             WirepasSensorData movement = Assert.IsType<WirepasSensorData>(Decode(160, new byte[] { 8, 3, 1, 0x2C, 0x01 }));
             Assert.Equal(1u, movement.SensorResult.mov_detect);
             Assert.Equal(300u, movement.SensorResult.mov_detect_counter);
+
+            WirepasSensorData unknown = Assert.IsType<WirepasSensorData>(Decode(110, new byte[] { 99, 2, 1, 2, 2, 2, 0x3A, 0x07 }));
+            Assert.False(unknown.SensorResult.battery_info_available);
+            Assert.Equal(99u, unknown.SensorResult.sensor_type);
+            Assert.Equal(0.0, unknown.SensorResult.temperature);
         }
 
         [Fact]

@@ -131,6 +131,9 @@ namespace Tests
             Assert.Equal(new byte[] { 0x0A, 0xFF }, ConversionTools.ToByteArray("0AFF"));
             Assert.Equal("ABC", ConversionTools.ConvertHex("414243"));
             Assert.Equal("1111", ConvertBinary.HexaStringToBinaryString("0F"));
+            List<string> countries = CultureToolbox.getAvailableCountries().ToList();
+            Assert.Equal(countries.OrderBy(c => c).Distinct(), countries);
+            Assert.NotEmpty(countries);
 
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "/");
             TalveDorFileSystem fs = new TalveDorFileSystem(dir);
@@ -173,6 +176,7 @@ namespace Tests
             Tuple<string, string> result = CommandInvoke.executePromptCommand("echo hello", (MessageReceivedCallbackHandler)((o, e) => seen.Add(o)));
             Assert.StartsWith("hello;", result.Item1);
             Assert.NotEmpty(seen);
+            Assert.Equal("one;two;three;", CommandInvoke.executePromptCommand("printf 'one\\ntwo\\nthree\\n'", callback: null).Item1);
         }
     }
 }

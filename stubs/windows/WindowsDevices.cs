@@ -46,7 +46,6 @@ namespace Windows.Devices.Bluetooth.Advertisement
 
     public sealed class BluetoothLEAdvertisementDataSection
     {
-        public byte DataType { get; set; }
         public IBuffer Data { get; set; }
     }
 

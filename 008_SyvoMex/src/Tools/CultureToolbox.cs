@@ -86,7 +86,7 @@ namespace SyvoMex.Tools
 
             foreach (CultureInfo culture in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
             {
-                country = new RegionInfo(new CultureInfo(culture.Name, false).LCID);
+                country = new RegionInfo(new CultureInfo(culture.Name, false).Name);
 
                 //This loop is going through all cultures supported and gets us the display name
                 //of the country based on the RegionInfo information

@@ -237,9 +237,10 @@ namespace NorteVo.Model.Wirepas.Parser
 
         /// <summary>
         /// The layout of a sensor payload, read from its own records: for each record a type and a
-        /// length block, then the fields of that type (a record of unknown type is one byte[]
-        /// block). Two-field detector records give the flag 1 byte and the counter the rest (at
-        /// most 4); measures of several fields share the length equally.
+        /// length block, then the fields of that type. The layout ends at a record of unknown type
+        /// or too short for its fields, so no later bytes are read as records. Two-field detector
+        /// records give the flag 1 byte and the counter the rest (at most 4); measures of several
+        /// fields share the length equally.
         /// </summary>
         public ParserBlock getSensorData(byte[] payload)
         {
@@ -255,11 +256,8 @@ namespace NorteVo.Model.Wirepas.Parser
                 string[] fields = getSensorFields(type);
                 bool detector = fields.Length == 2 && type != NorteVoConstant.SENSOR_TEMPERATURE_HUMIDITY;
                 if (fields.Length == 0 || length < fields.Length)
-                {
-                    if (length > 0)
-                        block.Items.Add(new ParserItem("sensor_data_unknown", length, typeof(byte[])));
-                }
-                else if (detector)
+                    break;
+                if (detector)
                 {
                     block.Items.Add(new ParserItem(fields[0], 1, typeof(Int32)));
                     block.Items.Add(new ParserItem(fields[1], Math.Min(length - 1, 4), typeof(Int32)));

@@ -502,8 +502,8 @@ namespace NorteVo.Model.Wirepas.Payload
 
 
                     }
-                    // Boot diagnostics: boot count and file hash are cast to uint and keep 32
-                    // bits. Every other boot field goes through UInt16.
+                    // Boot diagnostics: boot count, boot line number, file hash and stack trace are
+                    // cast to uint and keep 32 bits. Every other boot field goes through UInt16.
                     if (NorteVoConstant.SOURCE_ENDPOINT_BOOT_DIAGNOSTIC == src_endpoint)
                     {
                      foreach (ParserItem item in Parser.Items)
@@ -557,7 +557,7 @@ namespace NorteVo.Model.Wirepas.Payload
                         }
                         if (item.result != null && item.blockName.Equals(ParserFactory.KEY_BOOT_BOOT_LINE_NUMBER) && NumberConversion.IsNumber(item.result))
                         {
-                                Boot_Line_Number = (UInt16)NumberConversion.toInt(item.result);
+                                Boot_Line_Number = (uint)NumberConversion.toInt(item.result);
                         }
                         if (item.result != null && item.blockName.Equals(ParserFactory.KEY_BOOT_FILE_HASH) && NumberConversion.IsNumber(item.result))
                         {
@@ -565,7 +565,7 @@ namespace NorteVo.Model.Wirepas.Payload
                         }
                         if (item.result != null && item.blockName.Equals(ParserFactory.KEY_BOOT_STACK_TRACE) && NumberConversion.IsNumber(item.result))
                         {
-                                Stack_Trace = (UInt16)NumberConversion.toInt(item.result);
+                                Stack_Trace = (uint)NumberConversion.toInt(item.result);
                         }
                         }
                     // Written only after every boot block has been read, so a payload that is too

@@ -61,7 +61,7 @@ namespace SyvoMex.Tools.PromptCommand
 
                         Thread.Sleep(10);
 
-                    } while (!proc.StandardError.EndOfStream);
+                    } while (!proc.StandardError.EndOfStream || !proc.StandardOutput.EndOfStream);
                 }
             }
 
