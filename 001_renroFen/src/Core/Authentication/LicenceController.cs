@@ -50,7 +50,8 @@ namespace renroFen.Core.Authentication
                 {
                     foreach (KeyValuePair<string, string> signed in JsonSerializer.Deserialize<List<KeyValuePair<string, string>>>(File.ReadAllText(m_strLicencesFile)))
                     {
-                        add(signed.Key, signed.Value);
+                        if (verify(signed.Key, signed.Value))
+                            add(signed.Key, signed.Value);
                     }
                 }
                 BLicenceControllerStatus = true;
@@ -91,10 +92,13 @@ namespace renroFen.Core.Authentication
             }
         }
 
+        /// <summary>
+        /// Keeps a licence whose signature has been verified, when its JSON reads.
+        /// </summary>
         private bool add(string data, string sign)
         {
             Licence licence = new Licence();
-            if (!verify(data, sign) || !licence.fromJson(data))
+            if (!licence.fromJson(data))
                 return false;
             m_signedLicences.Add(new KeyValuePair<string, string>(data, sign));
             m_licences.Add(licence);
