@@ -51,6 +51,7 @@ namespace Tests
 
             List<UserAuthenticate> users = client.getUsers("admin", "admin");
             Assert.Equal(EnuUserType.ProductionOperator, users.Single(u => u.StrLogin == name).ERole);
+            Assert.All(users, u => Assert.Empty(u.StrUserPassword));
             Assert.Null(client.getUsers(name, "pwd"));
 
             Assert.Equal(ErrorServiceHandlerBase.ERR_OK, client.updateUser(name, "pwd", DateTime.Now.AddDays(-1), "Guest"));

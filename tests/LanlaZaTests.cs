@@ -57,6 +57,15 @@ namespace Tests
         }
 
         [Fact]
+        public void PayloadLengthsCountTheBytesThatFollow()
+        {
+            string alert = BlePayloadFormatter.formatBluezDataPair(BlePayloadFormatter.UUID_ALERT_LEVEL, new byte[] { 0x01 });
+            Assert.Equal("020106" + "0416062a01" + "06097461672D31", BlePayloadFormatter.getPayloadFromServiceId(new System.Collections.Generic.List<string> { alert }, "tag-1"));
+            Assert.StartsWith("020106" + "10" + "09", BlePayloadFormatter.getPayloadFromServiceId(new System.Collections.Generic.List<string>(), "a-very-long-tag-name"));
+            Assert.Equal(6 + 2 + 2 + 30, BlePayloadFormatter.getPayloadFromServiceId(new System.Collections.Generic.List<string>(), "a-very-long-tag-name").Length);
+        }
+
+        [Fact]
         public void DeviceHandlerAndRingBufferHandEachDeviceOnce()
         {
             BluetoothRingBuffer buffer = new BluetoothRingBuffer();

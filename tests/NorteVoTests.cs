@@ -1,4 +1,5 @@
 using Google.Protobuf;
+using NorteVo.Model.Wirepas.Parser;
 using NorteVo.Model.Wirepas.Payload;
 using RenroRio;
 using Xunit;
@@ -41,14 +42,19 @@ namespace Tests
             Assert.Equal(0x12345678u, neighbour.NeighbourDiagResults.Address);
             Assert.Equal(0xC0u, neighbour.NeighbourDiagResults.RSSI);
 
-            byte[] node = new byte[46];
-            node[0] = 0x20; node[2] = 3; node[3] = 0x10; node[4] = 0x0E;
-            node[29] = 0xAA; node[30] = 0xBB; node[31] = 0xCC; node[32] = 0x0D;
+            byte[] node = new byte[49];
+            node[0] = 0x20; node[2] = 3; node[3] = 0x10; node[4] = 0x0E; node[5] = 0x21; node[6] = 0x07;
+            node[30] = 0xAA; node[31] = 0xBB; node[32] = 0xCC; node[33] = 0x0D;
+            node[38] = 0x44; node[39] = 0x33; node[40] = 0x22; node[41] = 0x11; node[48] = 1;
             WirepasDiagnostics nodeDiag = Assert.IsType<WirepasDiagnostics>(Decode(255, node, 253));
             Assert.Equal(0x20u, nodeDiag.NodeDiagResults.Access_cycles);
             Assert.Equal(3u, nodeDiag.NodeDiagResults.Role);
             Assert.Equal(0x0E10u, nodeDiag.NodeDiagResults.Voltage);
+            Assert.Equal(0x21u, nodeDiag.NodeDiagResults.Max_buffer_usage);
+            Assert.Equal(7u, nodeDiag.NodeDiagResults.Average_buffer_usage);
             Assert.Equal(0x0DCCBBAAu, nodeDiag.NodeDiagResults.Next_hop_address_1);
+            Assert.Equal(0x11223344u, nodeDiag.NodeDiagResults.Next_hop_address_2);
+            Assert.Equal(1u, nodeDiag.NodeDiagResults.Antenna);
 
             WirepasDiagnostics boot = Assert.IsType<WirepasDiagnostics>(Decode(255, new byte[] { 5, 1, 0, 2, 3, 5, 9, 0x11, 2, 1, 0x45, 0x23, 0x01, 0, 0xEF, 0xBE, 0, 0, 0x01, 0, 0xFF, 0x7F }, 254));
             Assert.Equal(5u, boot.BootDiagResults.boot_count);
@@ -56,6 +62,14 @@ namespace Tests
             Assert.Equal(0x12345u, boot.BootDiagResults.boot_line_number);
             Assert.Equal(0xBEEFu, boot.BootDiagResults.file_hash);
             Assert.Equal(2147418113u, boot.BootDiagResults.stack_trace);
+        }
+
+        [Fact]
+        public void Int32BlocksOfFiveToSevenBytesReadAsLong()
+        {
+            ParserItem item = new ParserItem("block", 5, typeof(int));
+            Assert.True(item.ParseFromBytes(new byte[] { 1, 2, 3, 4, 5 }));
+            Assert.Equal(0x0504030201L, item.result);
         }
 
         [Fact]

@@ -42,6 +42,13 @@ namespace Tests
             Assert.True(logger.flush(file, EnuLogLevel.Exception));
             Assert.Contains("boom", File.ReadAllText(file));
             Assert.DoesNotContain("warn", File.ReadAllText(file));
+
+            // A failed flush or a throwing subscriber leaves the logger usable from other threads.
+            Assert.False(logger.flush(Path.GetTempPath()));
+            Assert.False(logger.flush(Path.GetTempPath(), EnuLogLevel.All));
+            logger.evNewLogItemAdded += (s, i) => throw new InvalidOperationException("subscriber");
+            Assert.Throws<InvalidOperationException>(() => logger.add(new LogItem("thrown")));
+            Assert.True(System.Threading.Tasks.Task.Run(() => logger.clear()).Wait(5000));
         }
 
         [Fact]
@@ -148,15 +155,31 @@ namespace Tests
             Assert.False(new InifileParser(dir + "absent.ini").BIsInitialized);
 
             XmlSerializableDictionary<string, int> dict = new XmlSerializableDictionary<string, int> { { "a", 1 }, { "b", 2 } };
-            string text = new Person { Name = "ann" }.serialize(typeof(Person));
-            Assert.Equal("ann", ((Person)new Person().deserialized(typeof(Person), text)).Name);
+            string text = new Person { Name = "Élodie" }.serialize(typeof(Person));
+            Assert.Equal("Élodie", ((Person)new Person().deserialized(typeof(Person), text)).Name);
             var back = (XmlSerializableDictionary<string, int>)new System.Xml.Serialization.XmlSerializer(dict.GetType()).Deserialize(new StringReader(Serialize(dict)));
             Assert.Equal(2, back["b"]);
+            foreach (XmlSerializableDictionary<string, int> map in new[] { dict, new XmlSerializableDictionary<string, int>() })
+            {
+                Holder held = (Holder)new System.Xml.Serialization.XmlSerializer(typeof(Holder)).Deserialize(new StringReader(Serialize(new Holder { Map = map, After = "end" })));
+                Assert.Equal(map.Count, held.Map.Count);
+                Assert.Equal("end", held.After);
+            }
+
+            Environment.SetEnvironmentVariable("JALNOTOR_HOME", DaemonFixture.Home);
+            Assert.False(PrireVik.getInstance().updateFileSystem("/proc/jalnotor-denied/"));
+            Assert.StartsWith(DaemonFixture.Home, PrireVik.getInstance().AuthenticationServiceFileSystem.AppRoot);
         }
 
         public class Person : XmlSerializableObject
         {
             public string Name { get; set; }
+        }
+
+        public class Holder
+        {
+            public XmlSerializableDictionary<string, int> Map { get; set; }
+            public string After { get; set; }
         }
 
         private static string Serialize(object o)
@@ -177,6 +200,9 @@ namespace Tests
             Assert.StartsWith("hello;", result.Item1);
             Assert.NotEmpty(seen);
             Assert.Equal("one;two;three;", CommandInvoke.executePromptCommand("printf 'one\\ntwo\\nthree\\n'", callback: null).Item1);
+            var large = System.Threading.Tasks.Task.Run(() => CommandInvoke.executePromptCommand("printf '%0200000d\\n' 0", callback: null));
+            Assert.True(large.Wait(20000));
+            Assert.Equal(200001, large.Result.Item1.Length);
         }
     }
 }

@@ -12,8 +12,8 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("wirepas")]
-    public class WirepasTests
+    [Collection("daemons")]
+    public class WirepasTests : IClassFixture<WirepasFixture>
     {
         private readonly RenroRioPublicService.RenroRioPublicServiceClient m_client =
             new RenroRioPublicService.RenroRioPublicServiceClient(new Channel("127.0.0.1", 50052, ChannelCredentials.Insecure));
@@ -21,7 +21,7 @@ namespace Tests
         private JalnotorInputBaseRequest Connect()
         {
             JalnotorInputBaseRequest request = new JalnotorInputBaseRequest { ClientId = Guid.NewGuid().ToString(), RequestId = "r1" };
-            JalnotorAuthentication.JalnotorAuthenticationResponse response = m_client.Connect(new JalnotorAuthentication.JalnotorAuthenticationRequest { Request = request, Login = "operator", Certificate = "pwd" });
+            JalnotorAuthentication.JalnotorAuthenticationResponse response = m_client.Connect(new JalnotorAuthentication.JalnotorAuthenticationRequest { Request = request, Login = "admin", Certificate = "admin" });
             Assert.Equal(ErrorServiceHandlerBase.ERR_OK, response.Error.Error);
             request.SessionId = response.SessionId;
             return request;
@@ -86,6 +86,8 @@ namespace Tests
         public void StatusAndRefusedSessions()
         {
             JalnotorInputBaseRequest request = Connect();
+            JalnotorInputBaseRequest intruder = new JalnotorInputBaseRequest { ClientId = Guid.NewGuid().ToString(), RequestId = "r3" };
+            Assert.Equal(ErrorServiceHandlerBase.ERR_INVALID_CREDENTIAL, m_client.Connect(new JalnotorAuthentication.JalnotorAuthenticationRequest { Request = intruder, Login = "admin", Certificate = "wrong" }).Error.Error);
             RenroRioMicroserviceStatus status = m_client.GetServiceStatus(request);
             Assert.Equal(jalnotorMicroservicesGrpc.Constant.JalnotorGrpcConstants.DEFAULT_WIREPAS_BASE_NAME, status.MicroserviceInfos.ServiceName);
             Assert.Null(status.LastError);

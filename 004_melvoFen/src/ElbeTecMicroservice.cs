@@ -7,13 +7,14 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Hosting;
 using lanlaZa.Controller.Authentication;
 using lanlaZa.Controller;
+using SyvoMex.Error;
 
 namespace melvoFen
 {
     /// <summary>
     /// Hosted service that loads configuration, installs the default authentication connector and
-    /// starts the gRPC server; each step has its own catch so a failure in one does not skip the
-    /// later ones.
+    /// starts the gRPC server. A configuration failure is only printed; a server that cannot be
+    /// built or started fails the host's start.
     /// </summary>
     public class ElbeTecMicroservice : IHostedService, IDisposable
     {
@@ -59,29 +60,31 @@ namespace melvoFen
 
             try
             {
-                // If construction throws, m_bleServer stays null and the StartService call below
-                // throws, which its own catch reports as step 001.2.
                 m_bleServer = new JalroViaServer();
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.Message + "001.1");
+                throw;
             }
 
             try
             {
-                m_bleServer.StartService();
+                // A server that was not built or could not listen (port in use, say) stops the
+                // host's start instead of leaving it running without a server.
+                if (ErrorServiceHandlerBase.ERR_OK != m_bleServer.StartService())
+                {
+                    throw new InvalidOperationException("The gRPC server did not start");
+                }
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.Message + "001.2");
+                throw;
             }
 
             try
             {
-                // Blocks the host's startup until a key is pressed; the Ctrl+C handler below is
-                // registered only after that key arrives.
-                Console.ReadKey();
                 // StopAsync returns a completed task, so discarding its result loses nothing.
                 Console.CancelKeyPress += (s, ev) => { StopAsync(cancellationToken); };
             }
@@ -94,11 +97,12 @@ namespace melvoFen
         }
 
         /// <summary>
-        /// Only logs; the gRPC server is not shut down here.
+        /// Asks the gRPC server to shut down: it stops listening at once.
         /// </summary>
         public Task StopAsync(CancellationToken cancellationToken)
         {
             m_logger.LogInformation("Stopping ElbeTecMicroservice Daemon...");
+            m_bleServer?.StopAsyncService();
 
             return Task.CompletedTask;
         }

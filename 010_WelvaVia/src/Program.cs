@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 using SyvoMex.Tools;
 using WelvaVia;
 using WelvaVia.Controllers;
@@ -41,8 +42,8 @@ namespace WelvaVia
                 m_MemoryWatcher.Elapsed += M_MemoryWatcher_Elapsed;
                 m_MemoryWatcher.Start();
 
-                /** Create and execute service-host builder */
-                CreateHostBuilderService(args);
+                /** Create and execute service-host builder, until the host has stopped */
+                CreateHostBuilderService(args).Wait();
             }
         }
 
@@ -108,10 +109,9 @@ namespace WelvaVia
         /// Create and run service-host builder
         /// </summary>
         /// <param name="args"></param>
-        public async static void CreateHostBuilderService(string[] args)
+        public async static Task CreateHostBuilderService(string[] args)
         {
-            // Main does not await this async void method, so host exceptions can only be observed
-            // here.
+            // Main waits for this task; host exceptions are observed here.
             try
             {
                 // RunConsoleAsync completes when the host shuts down, for example on Ctrl+C or a

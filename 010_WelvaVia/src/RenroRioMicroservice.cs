@@ -26,6 +26,7 @@ namespace WelvaVia
         const int I_MAX_TIMEOUT = 2000;
 
         private readonly ILogger m_logger;
+        private readonly IHostApplicationLifetime m_lifetime;
         private RenroRioServer m_wleServer;
         #endregion
 
@@ -33,9 +34,10 @@ namespace WelvaVia
         /// This is the default constructor of RenroRioMicroservice 
         /// </summary>
         /// <param name="logger"></param>
-        public RenroRioMicroservice(ILogger<RenroRioServer> logger)
+        public RenroRioMicroservice(ILogger<RenroRioServer> logger, IHostApplicationLifetime lifetime)
         {
             m_logger = logger;
+            m_lifetime = lifetime;
         }
 
         public void Dispose()
@@ -56,6 +58,9 @@ namespace WelvaVia
             {
                 /** Setup the power down mode */
                 ServiceRunningMode.getInstance().setCancellationPending(false);
+
+                /** Default authentication connector, before the configuration update reconnects it */
+                lanlaZa.Controller.AuthenticationController.getInstance().setConnector(new lanlaZa.Controller.Authentication.AuthenticationConnector());
 
                 /** Start update configuration */
                 if (WelvaVia.Controllers.RenroRioStateController.getInstance().update())
@@ -86,11 +91,13 @@ namespace WelvaVia
             {
                 /** Actually the service is running */
                 ServiceRunningMode.getInstance().setIsAlive(true);
-                // In console mode any key press ends the wait. The Ctrl+C handler is attached only
-                // after ReadKey returns.
+                // In console mode any key press ends the wait and stops the host. The Ctrl+C
+                // handler is attached only after ReadKey returns.
                 if (ServiceRunningMode.getInstance().RunAsConsole)
                 {
                     Console.ReadKey();
+                    // The key press stops the host, which then calls StopAsync.
+                    m_lifetime.StopApplication();
                     Console.CancelKeyPress += new ConsoleCancelEventHandler(async (e, a) =>
                     {
                         await StopAsync(cancellationToken);
@@ -102,11 +109,12 @@ namespace WelvaVia
                     /** Keep the program alive until a stop is requested */
                     do
                     {
-                        // This blocks the calling thread. The loop ends only when
-                        // CancellationPending is set, which StopAsync does.
+                        // This blocks the calling thread. The loop ends when CancellationPending
+                        // is set, which StopAsync does, or when the host is asked to stop (Ctrl+C
+                        // or a termination signal), which cancels the start token.
                         Thread.Sleep(I_WAIT_SLEEP);
                     }
-                    while (!ServiceRunningMode.getInstance().getCancellationPending());
+                    while (!ServiceRunningMode.getInstance().getCancellationPending() && !cancellationToken.IsCancellationRequested);
                 }
             }
             catch (Exception ex)

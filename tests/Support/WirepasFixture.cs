@@ -9,7 +9,8 @@ namespace Tests
 {
     /// <summary>
     /// A mosquitto broker on 127.0.0.1:18830 and the Wirepas daemon (010's program, in its own
-    /// process) on its fixed port 50052.
+    /// process) on its fixed port 50052, logging users in through the authentication daemon of
+    /// the "daemons" collection.
     /// </summary>
     public class WirepasFixture : IDisposable
     {
@@ -51,10 +52,5 @@ namespace Tests
             m_daemon.Kill(true);
             m_broker.Kill(true);
         }
-    }
-
-    [CollectionDefinition("wirepas", DisableParallelization = true)]
-    public class WirepasCollection : ICollectionFixture<WirepasFixture>
-    {
     }
 }

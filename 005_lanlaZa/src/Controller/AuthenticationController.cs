@@ -89,14 +89,15 @@ namespace lanlaZa.Controller
             return ( authentication != null ) && ( authentication is IMicroserviceManagement ) && ( ( authentication as IMicroserviceManagement ).isMicroserviceOnline ( ) );
         }
         /// <summary>
-        /// A CfgAuthentication is handed to the connector's own reconnect. Any other config falls
-        /// back to a fresh service-account login.
+        /// A CfgAuthentication is handed to the connector's own reconnect, and gives false without
+        /// a connector that implements IMicroserviceManagement. Any other config falls back to a
+        /// fresh service-account login.
         /// </summary>
         public bool reconnect ( object config )
         {
             if ( config is CfgAuthentication )
             {
-                return ( authentication as IMicroserviceManagement ).reconnect ( config );
+                return ( authentication is IMicroserviceManagement ) && ( authentication as IMicroserviceManagement ).reconnect ( config );
             }
             else
             {
@@ -130,8 +131,9 @@ namespace lanlaZa.Controller
             return bRet;
         }
         /// <summary>
-        /// Pushes an enabled config with the given host and port to the connector, then logs in.
-        /// The port is cast to int, so it must fit the int range.
+        /// Pushes an enabled config with the given host and port to a connector that implements
+        /// IMicroserviceManagement, then logs in. The port is cast to int, so it must fit the int
+        /// range.
         /// </summary>
         public bool reconnect ( string hostname , uint port )
         {
@@ -140,7 +142,7 @@ namespace lanlaZa.Controller
                 if ( authentication != null )
                 {
                     var cfg = new CfgAuthentication ( ) { enable = true , host = hostname , port = ( int ) port };
-                    ( authentication as IMicroserviceManagement ).updateConfiguration ( cfg );
+                    ( authentication as IMicroserviceManagement )?.updateConfiguration ( cfg );
                     return ( ErrorServiceHandlerBase.ERR_OK == authentication.login ( getLogin ( ) , getCertificate ( ) ) );
                 }
             }
@@ -208,7 +210,7 @@ namespace lanlaZa.Controller
         }
         /// <summary>
         /// Each check logs in with the service account, queries the user, then logs out. Logout
-        /// runs only when the query returned ERR_OK. A failed login or query yields false.
+        /// runs whenever the login succeeded. A failed login or query yields false.
         /// </summary>
         public bool isUserAllowed ( string username , string password )
         {
@@ -220,8 +222,8 @@ namespace lanlaZa.Controller
                 if ( ErrorServiceHandlerBase.ERR_OK == ret.Item1 )
                 {
                     status = ret.Item2;
-                    logout ( );
                 }
+                logout ( );
             }
             return status;
         }

@@ -757,13 +757,12 @@ namespace lanlaZa.Error
 			if (ErrorServiceHandlerBase.ERR_OK != jalnotorError.Error)
 				return jalnotorError;
 
-			// Both checks run one after the other. Count is read even when the list is null.
+			// Count is read only when the list is there.
 			if (null == masterScanRequest.TargetServicesId)
 			{
 				jalnotorError.Error = ErrorServiceHandlerBase.ERR_BLUEMASTER_STARTSCAN_INVALID_TARGET_SERVICES;
 			}
-
-			if (0 >= masterScanRequest.TargetServicesId.Count)
+			else if (0 >= masterScanRequest.TargetServicesId.Count)
 			{
 				jalnotorError.Error = ErrorServiceHandlerBase.ERR_BLUEMASTER_STARTSCAN_INVALID_TARGET_SERVICES;
 			}

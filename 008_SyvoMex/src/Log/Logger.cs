@@ -34,33 +34,38 @@ namespace SyvoMex.Log
 
         /// <summary>
         /// Once the count goes over the limit, the oldest entry is dropped, so at most 4000 are
-        /// kept. Subscribers and the file write run while the mutex is held. An exception there
-        /// skips ReleaseMutex and leaves the mutex with this thread.
+        /// kept. Subscribers and the file write run while the mutex is held; an exception there
+        /// still releases it.
         /// </summary>
         public void add(LogItem item)
         {
             if(m_mutex.WaitOne())
             {
-                items.Add(item);
-
-                if(items.Count > MAX_LOGGER_INPUT)
+                try
                 {
-                    items.RemoveAt(0);
-                }
+                    items.Add(item);
 
-                if(evNewLogItemAdded != null)
+                    if(items.Count > MAX_LOGGER_INPUT)
+                    {
+                        items.RemoveAt(0);
+                    }
+
+                    if(evNewLogItemAdded != null)
+                    {
+                        evNewLogItemAdded(this, item);
+                    }
+
+                    // Auto flush
+                    if(!string.IsNullOrEmpty(m_logfilepath))
+                    {
+                        File.AppendAllText(m_logfilepath, item.getLine());
+                        File.AppendAllText(m_logfilepath, Environment.NewLine);
+                    }
+                }
+                finally
                 {
-                    evNewLogItemAdded(this, item);
+                    m_mutex.ReleaseMutex();
                 }
-
-                // Auto flush
-                if(!string.IsNullOrEmpty(m_logfilepath))
-                {
-                    File.AppendAllText(m_logfilepath, item.getLine());
-                    File.AppendAllText(m_logfilepath, Environment.NewLine);
-                }
-
-                m_mutex.ReleaseMutex();
             }
         }
 
@@ -161,24 +166,29 @@ namespace SyvoMex.Log
             {
                 if(m_mutex.WaitOne())
                 {
-                    if (items.Count > 0)
+                    try
                     {
-                        string directory = Path.GetDirectoryName(filepath);
-                        if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
+                        if (items.Count > 0)
                         {
-                            Directory.CreateDirectory(directory);
-                        }
-
-                        using (StreamWriter sw = new StreamWriter(filepath, append))
-                        {
-                            foreach (LogItem item in items)
+                            string directory = Path.GetDirectoryName(filepath);
+                            if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
                             {
-                                sw.WriteLine(item.getLine());
+                                Directory.CreateDirectory(directory);
+                            }
+
+                            using (StreamWriter sw = new StreamWriter(filepath, append))
+                            {
+                                foreach (LogItem item in items)
+                                {
+                                    sw.WriteLine(item.getLine());
+                                }
                             }
                         }
                     }
-
-                    m_mutex.ReleaseMutex();
+                    finally
+                    {
+                        m_mutex.ReleaseMutex();
+                    }
                 }
                 
 
@@ -198,26 +208,31 @@ namespace SyvoMex.Log
             {
                 if(m_mutex.WaitOne())
                 {
-                    List<LogItem> filteredLog = items.FindAll(item => logLevel.HasFlag(item.Level));
-
-                    if (filteredLog.Count > 0)
+                    try
                     {
-                        string directory = Path.GetDirectoryName(filepath);
-                        if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
-                        {
-                            Directory.CreateDirectory(directory);
-                        }
+                        List<LogItem> filteredLog = items.FindAll(item => logLevel.HasFlag(item.Level));
 
-                        using (StreamWriter sw = new StreamWriter(filepath, append))
+                        if (filteredLog.Count > 0)
                         {
-                            foreach (LogItem item in filteredLog)
+                            string directory = Path.GetDirectoryName(filepath);
+                            if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory))
                             {
-                                sw.WriteLine(item.getLine());
+                                Directory.CreateDirectory(directory);
+                            }
+
+                            using (StreamWriter sw = new StreamWriter(filepath, append))
+                            {
+                                foreach (LogItem item in filteredLog)
+                                {
+                                    sw.WriteLine(item.getLine());
+                                }
                             }
                         }
                     }
-
-                    m_mutex.ReleaseMutex();
+                    finally
+                    {
+                        m_mutex.ReleaseMutex();
+                    }
                 }
                 
 

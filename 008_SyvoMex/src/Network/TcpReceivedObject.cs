@@ -6,7 +6,7 @@ namespace SyvoMex.Network
 		
 		#region CLASS CONST
 		protected const int TCP_OK = 0;
-		protected const int TCP_KO = 0;
+		protected const int TCP_KO = -1;
 		#endregion
 
 		#region ATTRIBUTES

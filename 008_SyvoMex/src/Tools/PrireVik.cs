@@ -352,7 +352,9 @@ namespace SyvoMex.Tools
             {
                 if (Directory.Exists(home) == false)
                 {
-                    Directory.CreateDirectory(home);
+                    // A folder that cannot be created (no rights, say) is caught here and found
+                    // missing below, so the fallback runs.
+                    try { Directory.CreateDirectory(home); } catch (Exception) { }
                     if(Directory.Exists(home)==false)
                     {
                         homeUpdated = false;

@@ -1,7 +1,6 @@
 using lanlaZa.Controller;
 using lanlaZa.Interfaces;
 using lanlaZa.Interfaces.Authentication;
-using lanlaZa.Tools.Mock.Authentication;
 using SyvoMex.Error;
 using jalnotorMicroservicesGrpc.Constant;
 using WelvaVia.Controllers;
@@ -46,8 +45,7 @@ namespace WelvaVia.Grpc
                 {
                     m_server.Start();
                     RenroRioStateController.getInstance().Logger.add(new LogItem($"[RenroRioServer]\t[StartService]\tRenroRioMicroservice Server listening on {S_GRPC_DEAFAULT_HOST} : {I_GRPC_DEFAULT_PORT}"));
-                    // default authentication connector
-                    AuthenticationController.getInstance().setConnector(new MockedAuthenticationYESMAN());
+                    // The authentication connector is the one the starting program installed.
                     return ErrorServiceHandlerBase.ERR_OK;
                 }
                 RenroRioStateController.getInstance().Logger.add(new LogItem("[RenroRioServer]\t[StartService]\tCannot Start server due to the invalid object (null)"));

@@ -69,6 +69,7 @@ namespace NorteVo.Model.Wirepas.Parser
         public static readonly string KEY_NODE_ACCESS_CYCLE = "node_access_cycle";
         public static readonly string KEY_NODE_ROLE = "node_role";
         public static readonly string KEY_NODE_VOLTAGE = "node_voltage";
+        public static readonly string KEY_NODE_MAX_BUFFER_USAGE = "node_max_buffer_usage";
         public static readonly string KEY_NODE_AVERAGE_BUFFER_USAGE = "node_average_buffer_usage";
         public static readonly string KEY_NODE_MEM_ALLOC_FAILS = "node_mem_alloc_fails";
         public static readonly string KEY_NODE_NORMAL_PRIORITY_BUF_DELAY = "node_normal_priority_buf_delay";
@@ -168,6 +169,7 @@ namespace NorteVo.Model.Wirepas.Parser
             block.Items.Add(new ParserItem(KEY_NODE_ACCESS_CYCLE, 2, typeof(Int32)));
             block.Items.Add(new ParserItem(KEY_NODE_ROLE, 1, typeof(Int32)));
             block.Items.Add(new ParserItem(KEY_NODE_VOLTAGE, 2, typeof(Int32)));
+            block.Items.Add(new ParserItem(KEY_NODE_MAX_BUFFER_USAGE, 1, typeof(Int32)));
             block.Items.Add(new ParserItem(KEY_NODE_AVERAGE_BUFFER_USAGE, 1, typeof(Int32)));
             block.Items.Add(new ParserItem(KEY_NODE_MEM_ALLOC_FAILS, 1, typeof(Int32)));
             block.Items.Add(new ParserItem(KEY_NODE_NORMAL_PRIORITY_BUF_DELAY, 2, typeof(Int32)));
@@ -186,7 +188,7 @@ namespace NorteVo.Model.Wirepas.Parser
             block.Items.Add(new ParserItem(KEY_NODE_SINC_ADDRESS, 2, typeof(Int32)));
             block.Items.Add(new ParserItem(KEY_NODE_COST_1, 1, typeof(Int32)));
             block.Items.Add(new ParserItem(KEY_NODE_LINK_QUALITY_1, 1, typeof(Int32)));
-            block.Items.Add(new ParserItem(KEY_NODE_NEXT_HOP_ADDRESS_2, 2, typeof(Int32)));
+            block.Items.Add(new ParserItem(KEY_NODE_NEXT_HOP_ADDRESS_2, 4, typeof(Int32)));
             block.Items.Add(new ParserItem(KEY_NODE_COST_2, 1, typeof(Int32)));
             block.Items.Add(new ParserItem(KEY_NODE_LINK_QUALITY_2, 1, typeof(Int32)));
             block.Items.Add(new ParserItem(KEY_NODE_EVENTS, 2, typeof(Int32)));

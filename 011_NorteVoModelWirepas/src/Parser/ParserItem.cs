@@ -28,8 +28,11 @@ namespace NorteVo.Model.Wirepas.Parser
             {
                 if (b.Length>4)
                 {
-                    // For an Int32 block longer than 4 bytes, result holds a long, not an int.
-                    result =  BitConverter.ToInt64(b, 0);
+                    // For an Int32 block longer than 4 bytes, result holds a long, not an int; 5 to 7
+                    // bytes fill the low end of a zeroed 8-byte buffer.
+                    byte[] lArray = new byte[Math.Max(b.Length, 8)];
+                    Buffer.BlockCopy(b, 0, lArray, 0, b.Length);
+                    result =  BitConverter.ToInt64(lArray, 0);
                 }
                 else if (b.Length == 4)
                 {

@@ -292,6 +292,10 @@ namespace NorteVo.Model.Wirepas.Payload
                             {
                                 Node_Voltage = (UInt16)NumberConversion.toInt(item.result);
                             }
+                            if (item.result != null && item.blockName.Equals(ParserFactory.KEY_NODE_MAX_BUFFER_USAGE) && NumberConversion.IsNumber(item.result))
+                            {
+                                Max_buffer_usage = (UInt16)NumberConversion.toInt(item.result);
+                            }
                             if (item.result != null && item.blockName.Equals(ParserFactory.KEY_NODE_AVERAGE_BUFFER_USAGE) && NumberConversion.IsNumber(item.result))
                             {
                                 Average_buffer_usage = (UInt16)NumberConversion.toInt(item.result);
@@ -366,9 +370,7 @@ namespace NorteVo.Model.Wirepas.Payload
 
                             if (item.result != null && item.blockName.Equals(ParserFactory.KEY_NODE_NEXT_HOP_ADDRESS_1) && NumberConversion.IsNumber(item.result))
                             {
-                                // Next hop address 1 is cast to uint and keeps all 32 bits. Next
-                                // hop address 2, further down, goes through UInt16 and keeps only
-                                // the low 16 bits.
+                                // Next hop addresses 1 and 2 are cast to uint and keep all 32 bits.
                                 Next_hop_Address_1 = (uint)NumberConversion.toInt(item.result);
                             }
 
@@ -389,7 +391,7 @@ namespace NorteVo.Model.Wirepas.Payload
 
                             if (item.result != null && item.blockName.Equals(ParserFactory.KEY_NODE_NEXT_HOP_ADDRESS_2) && NumberConversion.IsNumber(item.result))
                             {
-                                Next_hop_Address_2 = (UInt16)NumberConversion.toInt(item.result);
+                                Next_hop_Address_2 = (uint)NumberConversion.toInt(item.result);
                             }
 
                             if (item.result != null && item.blockName.Equals(ParserFactory.KEY_NODE_COST_2) && NumberConversion.IsNumber(item.result))

@@ -21,7 +21,10 @@ namespace NorteVo.Model.Wirepas.Payload
         {
             // Parser must be set before Parse runs; the parameterless constructor leaves it null.
             Parser = ParserFactory.getInstance().getLocationData();
-            Parse(payload);
+            // A payload that cannot be decoded fails the construction, so no partial location
+            // reaches the caller.
+            if (!Parse(payload))
+                throw new ArgumentException("Parsing location data failed");
         }
 
         private Boolean Parse(byte[] _ba)
@@ -76,8 +79,7 @@ namespace NorteVo.Model.Wirepas.Payload
             }
             catch (Exception ex)
             {
-                // Any failure is reported only on the console; records already added stay in
-                // LocationResults.
+                // Any failure is reported on the console and returned; the constructor then throws.
                 Console.WriteLine("Parsing location data failed: " + ex.Message);
                 return false;
             }

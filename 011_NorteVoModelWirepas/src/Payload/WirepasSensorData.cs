@@ -17,10 +17,10 @@ namespace NorteVo.Model.Wirepas.Payload
 
         public WirepasSensorData(byte[] payload)
         {
-            // The parser layout is chosen from the payload itself, so Parse must be called with
-            // the same bytes it was built from.
-            Parser = ParserFactory.getInstance().getSensorData(payload);
-            Parse(payload);
+            // A payload that cannot be decoded fails the construction, so no all-zero result
+            // reaches the caller as if it were valid.
+            if (!Parse(payload))
+                throw new ArgumentException("Parsing sensor data failed");
         }
 
         public Boolean Parse(byte[] _ba)
@@ -28,6 +28,10 @@ namespace NorteVo.Model.Wirepas.Payload
             try
             {
                 if (_ba == null) return false;
+
+                // The parser layout is chosen from the payload itself, so it is built from the
+                // bytes being parsed.
+                Parser = ParserFactory.getInstance().getSensorData(_ba);
 
                 var offset = 0;
 
@@ -337,7 +341,7 @@ namespace NorteVo.Model.Wirepas.Payload
             catch (Exception ex)
             {
                 // On failure SensorResult keeps its previous values, since the assignments above
-                // are skipped.
+                // are skipped; the constructor then throws.
                 Console.WriteLine("Parsing sensor data failed: " + ex.Message);
                 return false;
             }

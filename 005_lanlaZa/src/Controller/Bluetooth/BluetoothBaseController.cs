@@ -77,12 +77,12 @@ namespace lanlaZa.Controller.Bluetooth
             return (m_internalConnector == null) || (!(m_internalConnector is IMicroserviceManagement)) || (m_internalConnector as IMicroserviceManagement).isMicroserviceOnline();
         }
         /// <summary>
-        /// A CfgBluetooth goes to the connector's reconnect. Other configs fall back to the
-        /// parameterless reconnect.
+        /// A CfgBluetooth goes to a managed connector's reconnect. Other configs, or no managed
+        /// connector, fall back to the parameterless reconnect.
         /// </summary>
         public bool reconnect(object config)
         {
-            if (config is CfgBluetooth)
+            if (config is CfgBluetooth && m_internalConnector is IMicroserviceManagement)
             {
                 return (m_internalConnector as IMicroserviceManagement).reconnect(config);
             }

@@ -108,22 +108,23 @@ namespace lanlaZa.Model.Bluetooth
 
                 if (hasServiceFounded){
                     string serviceBuffer = getBufferValues(serviceId);
-                    // The length counts hex characters plus one, not bytes. For buffer "aabb" it
-                    // writes "05", where the field's bytes are 1+2+2=5 only when the buffer has
-                    // four hex characters.
-                    res += (serviceBuffer.Length+1).ToString("X2");
+                    // The length counts the bytes that follow it: the type byte, the two bytes of
+                    // the short UUID and the buffer's bytes, two hex characters each. For buffer
+                    // "aabb" it writes "05".
+                    res += (serviceBuffer.Length/2+3).ToString("X2");
                     res += "16";
                     res += eladatashortname;
                     res += serviceBuffer;
                 }
             }
 
-            // A null localname throws here. The length is capped at 15, but the whole name is
-            // still written out in hex.
+            // A null localname throws here. The name is cut at 15 characters, and the length
+            // counts them and the type byte.
             if (!localname.Equals(string.Empty)){
-                res += Math.Min(localname.Length, MAX_BLE_LEN).ToString("X2");
+                string shortname = localname.Substring(0, Math.Min(localname.Length, MAX_BLE_LEN));
+                res += (shortname.Length+1).ToString("X2");
                 res += "09";
-                string hexLocahname = StringExtensions.ToHex(localname).Replace("0x","");
+                string hexLocahname = StringExtensions.ToHex(shortname).Replace("0x","");
                 hexLocahname = hexLocahname.Replace(" ","");
                 res += hexLocahname;
             }

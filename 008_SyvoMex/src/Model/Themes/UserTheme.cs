@@ -37,22 +37,22 @@ namespace SyvoMex.Model.Themes
             main = new UITheme();
 
             component = new UITheme();
-            // These assign the shared palette instances directly rather than copies, so changing a
-            // channel here would change the palette.
-            component.background = JalnotorColorTheme.JalnotorBlue;
-            component.text_input = JalnotorColorTheme.JalnotorBlack;
-            component.text_main = JalnotorColorTheme.JalnotorWhite;
-            component.text_subtitle = JalnotorColorTheme.JalnotorWhite;
-            component.hover_effect = JalnotorColorTheme.JalnotorLightBlue;
+            // These take copies of the shared palette instances, so changing a channel here leaves
+            // the palette as it is.
+            component.background = new Color(JalnotorColorTheme.JalnotorBlue);
+            component.text_input = new Color(JalnotorColorTheme.JalnotorBlack);
+            component.text_main = new Color(JalnotorColorTheme.JalnotorWhite);
+            component.text_subtitle = new Color(JalnotorColorTheme.JalnotorWhite);
+            component.hover_effect = new Color(JalnotorColorTheme.JalnotorLightBlue);
 
             menu = new UITheme();
-            menu.background = JalnotorColorTheme.JalnotorBlue;
-            menu.text_input = JalnotorColorTheme.JalnotorBlack;
-            menu.text_main = JalnotorColorTheme.JalnotorWhite;
-            menu.text_subtitle = JalnotorColorTheme.JalnotorWhite;
-            menu.hover_effect = JalnotorColorTheme.JalnotorLightBlue;
+            menu.background = new Color(JalnotorColorTheme.JalnotorBlue);
+            menu.text_input = new Color(JalnotorColorTheme.JalnotorBlack);
+            menu.text_main = new Color(JalnotorColorTheme.JalnotorWhite);
+            menu.text_subtitle = new Color(JalnotorColorTheme.JalnotorWhite);
+            menu.hover_effect = new Color(JalnotorColorTheme.JalnotorLightBlue);
 
-            default_hover_effect = JalnotorColorTheme.JalnotorOrange;
+            default_hover_effect = new Color(JalnotorColorTheme.JalnotorOrange);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace SyvoMex.Tools.PromptCommand
 {
@@ -25,7 +26,7 @@ namespace SyvoMex.Tools.PromptCommand
         /// <returns>the standard output and the error output</returns>
         public static Tuple<string, string> executePromptCommand(string command, MessageReceivedCallbackHandler callback = null)
         {
-            // Lines are joined with SEP, so every read adds a ";", including reads that return
+            // Lines are joined with SEP, so every read adds a ";", including a read that returns
             // nothing.
             string FullOutputStandard = string.Empty;
             string FullOutputError = string.Empty;
@@ -41,15 +42,20 @@ namespace SyvoMex.Tools.PromptCommand
                 proc.StartInfo.CreateNoWindow = true;
                 if (proc.Start())
                 {
+                    // Standard error is drained on its own task while standard output is read
+                    // here, so a command that fills one stream and writes nothing to the other
+                    // cannot block both sides.
+                    Task errorReader = Task.Run(() =>
+                    {
+                        string errorMessage;
+                        while ((errorMessage = proc.StandardError.ReadLine()) != null)
+                            lock (proc) FullOutputError += errorMessage + SEP;
+                    });
                     do
                     {
-                        // Reads one line from each stream per pass. ReadLine returns null at the
-                        // end of a stream, which appends only the separator.
-                        string errorMessage = proc.StandardError.ReadLine();
+                        // Reads one line per pass. ReadLine returns null at the end of the
+                        // stream, which appends only the separator.
                         string standardMessage = proc.StandardOutput.ReadLine();
-
-                        if (proc.StandardError != null)
-                            FullOutputError += errorMessage + SEP;
 
                         if (proc.StandardOutput != null)
                             FullOutputStandard += standardMessage + SEP;
@@ -57,11 +63,12 @@ namespace SyvoMex.Tools.PromptCommand
                         // The callback receives the full accumulated text on each pass, not only
                         // the newest line.
                         if (callback!=null && callback != null)
-                            callback(FullOutputStandard, FullOutputError);
+                            lock (proc) callback(FullOutputStandard, FullOutputError);
 
                         Thread.Sleep(10);
 
-                    } while (!proc.StandardError.EndOfStream || !proc.StandardOutput.EndOfStream);
+                    } while (!proc.StandardOutput.EndOfStream);
+                    errorReader.Wait();
                 }
             }
 

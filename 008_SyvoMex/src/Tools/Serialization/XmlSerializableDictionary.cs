@@ -41,8 +41,16 @@ namespace SyvoMex.Tools.Serialization
                 if (wasEmpty)
                     return;
 
-                // Matches the inner wrapper name written by WriteXml.
+                // Matches the inner wrapper name written by WriteXml. A dictionary saved with no
+                // entries has an empty wrapper and no item: only the holder's end tag follows.
+                reader.MoveToContent();
+                bool wasEmptyWrapper = reader.IsEmptyElement;
                 reader.ReadStartElement("dictionnary");
+                if (wasEmptyWrapper)
+                {
+                    reader.ReadEndElement();
+                    return;
+                }
 
                 // The body runs at least once, so it expects at least one item before the closing
                 // wrapper is reached.
@@ -58,8 +66,8 @@ namespace SyvoMex.Tools.Serialization
                     TValue value = (TValue)valueSerializer.Deserialize(reader);
                     reader.ReadEndElement();
 
-                    // Add throws on a duplicate key. Like any read error, this is caught below,
-                    // and the entries read so far are kept.
+                    // Add throws on a duplicate key. Like any read error, this is logged and
+                    // rethrown below.
                     this.Add(key, value);
 
                     reader.ReadEndElement();
@@ -67,12 +75,16 @@ namespace SyvoMex.Tools.Serialization
                 } while (reader.Name.Equals("dictionnary") == false);
 
                 reader.ReadEndElement();
+                // Steps past the end tag of the element that holds the dictionary, so the reader
+                // is left on the content that follows it.
+                reader.ReadEndElement();
             }
             catch (Exception ex)
             {
-                // Errors are logged, not rethrown, so the caller may receive a partly filled
-                // dictionary.
+                // Errors are logged and rethrown, so the caller never takes a partly filled
+                // dictionary for a whole one.
                 LoggerHandler.getInstance().Logger.add(new LogItem(ex));
+                throw;
             }
         }
 

@@ -61,9 +61,8 @@ namespace SyvoMex.Tools.Serialization
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 writer.Serialize(memoryStream, this);
-                // The bytes are decoded as ASCII, so any byte above 127 in the serialized XML
-                // becomes "?".
-                return Encoding.ASCII.GetString(memoryStream.ToArray());
+                // The serializer writes UTF-8, so the bytes are decoded as UTF-8.
+                return Encoding.UTF8.GetString(memoryStream.ToArray());
             }
         }
 
@@ -77,9 +76,9 @@ namespace SyvoMex.Tools.Serialization
         public object deserialized(Type objType, String data)
         {
             XmlSerializer writer = new XmlSerializer(objType);
-            // The text is encoded as ASCII before parsing, so non-ASCII characters reach the
-            // parser as "?". The caller casts the result to objType.
-            using (MemoryStream memoryStream = new MemoryStream(Encoding.ASCII.GetBytes(data)))
+            // The text is encoded as UTF-8 before parsing, as serialize decoded it. The caller
+            // casts the result to objType.
+            using (MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(data)))
             {
                 object obj = writer.Deserialize(memoryStream);
                 return (obj);

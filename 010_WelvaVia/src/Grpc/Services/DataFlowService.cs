@@ -40,7 +40,7 @@ namespace WelvaVia.Grpc.Services
                     {
                         var authRes = AuthenticationController.getInstance().connectUser(authRequest.Login, authRequest.Certificate, authRequest.Request.ClientId);
                         jalnotorError.Error = authRes.Item1;
-                        response.SessionId = authRes.Item2;
+                        response.SessionId = authRes.Item2 ?? string.Empty;
                     }
                     else
                     {
@@ -108,6 +108,9 @@ namespace WelvaVia.Grpc.Services
                             catch (Exception e) 
                             {
                                 RenroRioStateController.getInstance().Logger.add(new LogItem($"[DataFlowService]\tException while writing packet into stream: {e.Message} "));
+                                // A broken stream ends the data flow; the catch below removes the
+                                // client and its subscription.
+                                throw;
                             }
                         }
 

@@ -184,12 +184,12 @@ namespace renroFen.Core.Grpc.Services
                     if(UsersSigInController.getInstance().matchSessionId(userRequest.Request.ClientId, userRequest.Request.SessionId) &&
                         UsersSigInController.getInstance().matchUserIsAdmin(userRequest.User.Username, userRequest.User.Password))
                     {
+                        // Stored passwords are not sent back: each listed user has an empty one.
                         foreach(var u in UsersSigInController.getInstance().getUserAuthenticate())
                         {
                             users.Users.Add(new JalnotorAuthenticationUser()
                             {
                                 Username = u.StrLogin,
-                                Password = u.StrUserPassword,
                                 Expirationdate = SyvoMex.Tools.Microservice.UserTranslateTools.getStringDate(u.ExpirationDate),
                                 Role = u.ERole.ToString()
                             });
@@ -228,6 +228,8 @@ namespace renroFen.Core.Grpc.Services
                     {
                         bool removeProcess = false;
                         bool AddProcess = false;
+                        var previousUser = UsersSigInController.getInstance().getUserAuthenticate().Find(
+                            u => u.StrLogin == userRequest.User.Username && u.StrUserPassword == userRequest.User.Password);
                         removeProcess = UsersSigInController.getInstance().removeUserCredential(userRequest.User.Username, userRequest.User.Password);
 
                         if(!removeProcess)
@@ -243,6 +245,10 @@ namespace renroFen.Core.Grpc.Services
 
                             if (!AddProcess)
                             {
+                                // The removed user is put back as it was, so a failed update loses
+                                // no account.
+                                UsersSigInController.getInstance().addUserCredential(previousUser.StrLogin, previousUser.StrUserPassword,
+                                    SyvoMex.Tools.Microservice.UserTranslateTools.getStringDate(previousUser.ExpirationDate), previousUser.ERole.ToString());
                                 err.Error = ErrorServiceHandlerBase.ERR_CANNOT_UPDATE_USER_ADD;
                                 err.LastErrorMessage = ErrorServiceHandlerBase.getErrorMessage(err.Error);
                             }

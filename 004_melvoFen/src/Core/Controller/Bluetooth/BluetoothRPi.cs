@@ -259,8 +259,7 @@ namespace melvoFen.Core.Controller.Bluetooth
 
                     BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Stop Notifying", EnuLogLevel.LOG_LEVEL_DEBUG));
 
-                    // Skipped if a read throws; notifications then stay on until the next
-                    // StartNotifyAsync.
+                    // If a read throws, the catch below turns notifications off instead.
                     await nordicRxCharacteristic.StopNotifyAsync();
                     BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Command writed SUCCESSFULLY!!! ", EnuLogLevel.LOG_LEVEL_DEBUG));
                 }
@@ -273,6 +272,8 @@ namespace melvoFen.Core.Controller.Bluetooth
             {
                 errorCode = ErrorServiceHandlerBase.ERR_UNHANDLED_EXCEPTION;
                 BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[sendCommandAsync]\tException occurs while sending command from device : " + e.Message, EnuLogLevel.LOG_LEVEL_CRITICAL));
+                // Notifications are turned off again, so the next command starts them afresh.
+                try { await nordicRxCharacteristic.StopNotifyAsync(); } catch (System.Exception) { }
             }
 
             // Logged on every path, including errors; the returned code is the real result.
@@ -315,7 +316,8 @@ namespace melvoFen.Core.Controller.Bluetooth
                 // false and end after one pass.
                 setAcquisitionState(true);
 
-                thRunningAdvertisingAcquisition = new Thread(LEAdvertisingDoWork);
+                // The thread waits for the whole scan loop, so it stays alive until the loop ends.
+                thRunningAdvertisingAcquisition = new Thread(() => LEAdvertisingDoWork().Wait());
                 thRunningAdvertisingAcquisition.Start();
 
                 BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[startBluetoothScannerAsync]\tStart Discovering and advertising thread is running.", EnuLogLevel.LOG_LEVEL_INFO));
@@ -349,10 +351,10 @@ namespace melvoFen.Core.Controller.Bluetooth
                 int reloadCounter = 0;
                 bool state = true;
 
-                // Waits in 100 ms steps for the scan thread to finish, and gives up once
-                // MAX_RELOAD_PERIOD_MS is reached. With 2000, that is at most 20 checks, or about
-                // 2 s. The method returns OK either way, so the scan may still be running when it
-                // returns.
+                // Waits in 100 ms steps for the scan thread, which lives as long as the scan loop,
+                // to finish, and gives up once MAX_RELOAD_PERIOD_MS is reached. With 2000, that is
+                // at most 20 checks, or about 2 s. The method returns OK either way, so the scan
+                // may still be running when it returns.
                 do
                 {
                     // Thread.Sleep blocks the calling thread even though the method is async.
@@ -413,12 +415,10 @@ namespace melvoFen.Core.Controller.Bluetooth
 
 
         /// <summary>
-        /// Runs on its own thread, started by startBluetoothScannerAsync. Because it is async void,
-        /// the thread reaches its first await and ends, and the rest runs on continuations. A
-        /// caller cannot await it, and an exception that escapes both catches is not returned to
-        /// anyone.
+        /// Runs on its own thread, started by startBluetoothScannerAsync, which waits for the
+        /// returned task, so the thread ends only when the loop does.
         /// </summary>
-        private async void LEAdvertisingDoWork()
+        private async Task LEAdvertisingDoWork()
         {
 
             BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[LEAdvertisingDoWork]\tStarting Acquisition thread.", EnuLogLevel.LOG_LEVEL_INFO));

@@ -91,10 +91,9 @@ namespace melvoFen.Core.Controller.Bluetooth
             catch (Exception ex)
             {
                 BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Scanning adapter exception : " + ex.Message, EnuLogLevel.LOG_LEVEL_ERROR));
+                return await Task.FromResult(ErrorServiceHandlerBase.ERR_BLUETOOTH_START_SCANNER_FAILED);
             }
 
-            // ERR_OK is returned even when starting the watcher threw. The exception is only
-            // logged.
             return await Task.FromResult(ErrorServiceHandlerBase.ERR_OK);
         }
 
@@ -130,8 +129,9 @@ namespace melvoFen.Core.Controller.Bluetooth
                 // Timeout set to seconds
                 TimeSpan timeout = TimeSpan.FromSeconds(5);
 
-                // This replaces any earlier gatt, so one instance tracks a single device at a
-                // time.
+                // This replaces any earlier gatt, disconnected first, so one instance tracks a
+                // single device at a time.
+                gatt?.Disconnect();
                 gatt = new Gatt(macAddress,null,"unspecified");
                 
                 if (gatt == null)
@@ -144,7 +144,9 @@ namespace melvoFen.Core.Controller.Bluetooth
                
                 
                 await gatt.ConnectAsync();
-          
+                // The previous device's characteristics are not kept for this one.
+                nordicTxCharacteristic = null;
+                nordicRxCharacteristic = null;
 
                 // A missing service or missing characteristics are only logged below. The method
                 // still returns ERR_OK, and the gap shows up later as a send error.
@@ -170,6 +172,10 @@ namespace melvoFen.Core.Controller.Bluetooth
                         BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[connectDeviceAsync]\tNo service Nordic Found.", EnuLogLevel.LOG_LEVEL_INFO));
                     }
 
+                }
+                else
+                {
+                    return await Task.FromResult(ErrorServiceHandlerBase.ERR_BLUETOOTH_CONNECT_DEVICE_FAILED);
                 }
 
             }
@@ -211,6 +217,9 @@ namespace melvoFen.Core.Controller.Bluetooth
             catch (Exception eee)
             {
                 BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[disconnectDevice]\t exception occurs while disconnecting from device : " + eee.Message, EnuLogLevel.LOG_LEVEL_ERROR));
+                nordicRxCharacteristic = null;
+                nordicTxCharacteristic = null;
+                return await Task.FromResult(ErrorServiceHandlerBase.ERR_BLUETOOTH_DISCONNECT_DEVICE_FAILED);
             }
 
             BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[disconnectDevice]\tLeaving disconnect function with SUCCESS", EnuLogLevel.LOG_LEVEL_INFO));
@@ -329,7 +338,7 @@ namespace melvoFen.Core.Controller.Bluetooth
                 BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(String.Format("Alias: {0}, Address: {1}, RSSI: {2}",
 
                      device.Advertisement.LocalName,
-                     Regex.Replace(String.Format("{0:X}", device.BluetoothAddress), "([0-9A-F]{2})(?!$)", "$1:"),
+                     Regex.Replace(String.Format("{0:X12}", device.BluetoothAddress), "([0-9A-F]{2})(?!$)", "$1:"),
                      device.RawSignalStrengthInDBm), EnuLogLevel.LOG_LEVEL_INFO));
 
             }
