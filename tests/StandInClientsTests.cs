@@ -72,8 +72,10 @@ namespace Tests
             List<UwbAnchor.JalnotorUwbDataPacket> packets = new List<UwbAnchor.JalnotorUwbDataPacket>();
             uwb.evUwbDataReceived += (s, p) => { lock (packets) packets.Add(p); };
             Assert.Equal(ErrorServiceHandlerBase.ERR_OK, uwb.StartUwbDataFlow());
+            uwb.StartUwbDataFlow();
             for (int i = 0; i < 50 && packets.Count < 2; i++)
                 Thread.Sleep(100);
+            Assert.Equal(ErrorServiceHandlerClient.ERR_STREAMING_THREAD_ALREADY_STARTED, uwb.StartUwbDataFlow());
             lock (packets)
             {
                 Assert.True(packets.Count >= 2);

@@ -52,7 +52,7 @@ namespace daldeTra
                         throw new SyvoMex.Error.SyvoMexException(SyvoMex.Error.ErrorServiceHandlerClient.ERR_INVALID_PORT_VALUE);
                     m_strHost = host;
                     m_iPort = port;
-                    m_authenticationClient = new JalnotorAuthentication.JalnotorAuthenticationPublicService.JalnotorAuthenticationPublicServiceClient(new Channel(host, port, ChannelCredentials.Insecure));
+                    m_authenticationClient = new JalnotorAuthentication.JalnotorAuthenticationPublicService.JalnotorAuthenticationPublicServiceClient(openChannel(host, port));
                     return SyvoMex.Error.ErrorServiceHandlerBase.ERR_OK;
                 }
                 catch (Exception e)

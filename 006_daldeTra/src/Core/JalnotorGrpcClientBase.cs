@@ -19,11 +19,23 @@ namespace daldeTra.Core
         protected string m_strInternalSessionId = string.Empty;
 
         private readonly string m_strClientId = Guid.NewGuid().ToString();
+        private Channel m_channel;
 
         public string LastErrorMessage { get { return m_strLastErrorMessage; } }
 
         public abstract uint connect();
         public abstract uint connect(string host, int port);
+
+        /// <summary>
+        /// The channel to the service for a connect: the one an earlier connect opened is shut down
+        /// first, so a reconnect leaves no connection behind.
+        /// </summary>
+        protected Channel openChannel(string host, int port)
+        {
+            m_channel?.ShutdownAsync();
+            m_channel = new Channel(host, port, ChannelCredentials.Insecure);
+            return m_channel;
+        }
 
         /// <summary>
         /// Keeps the message of the exception and turns it into an error code: a SyvoMexException

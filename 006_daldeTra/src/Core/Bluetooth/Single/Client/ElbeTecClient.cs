@@ -40,7 +40,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
 
                 m_strHost = host;
                 m_iPort = port;
-                m_bleClient = new ElbeTecPublicService.ElbeTecPublicServiceClient(new Channel(m_strHost, m_iPort, ChannelCredentials.Insecure));
+                m_bleClient = new ElbeTecPublicService.ElbeTecPublicServiceClient(openChannel(m_strHost, m_iPort));
                 return ErrorServiceHandlerBase.ERR_OK;
             }
             catch (Exception ex)

@@ -47,9 +47,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 m_iPort = port;
 
                 // Instanciate channel
-                m_bleMasterClient = new ElbeTecMasterPublicService.ElbeTecMasterPublicServiceClient(new Channel(m_strHost,
-                                                                        m_iPort,
-                                                                        ChannelCredentials.Insecure));
+                m_bleMasterClient = new ElbeTecMasterPublicService.ElbeTecMasterPublicServiceClient(openChannel(m_strHost, m_iPort));
             }
             catch(Exception ex)
             {
@@ -409,8 +407,13 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                     {
                         // Update items
                         st.ClientId = request.ScanRequest.Request.ClientId;
-                        // Add to pool
-                        m_streamingPool.Add(request.ScanRequest.Request.ClientId, st);
+                        // Add to pool. A second start that raced this one finds the entry taken
+                        // and ends here, closing its own stream and leaving the first one's entry.
+                        lock (m_streamingPool)
+                        {
+                            if (!m_streamingPool.TryAdd(request.ScanRequest.Request.ClientId, st))
+                                return;
+                        }
                         while (await serverStream.ResponseStream.MoveNext(st.CancellationToken.Token))
                         {
                             ElbeTecMasterScanJsonResult item = serverStream.ResponseStream.Current;
@@ -419,7 +422,10 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                                 if (item.CloseStreamingRequest)
                                 {
                                     // Remove from pool
-                                    m_streamingPool.Remove(request.ScanRequest.Request.ClientId);
+                                    lock (m_streamingPool)
+                                    {
+                                        m_streamingPool.Remove(request.ScanRequest.Request.ClientId);
+                                    }
                                 }
                                 else
                                 {
@@ -437,9 +443,12 @@ namespace daldeTra.Core.Bluetooth.Single.Client
             {
                 HandleClientException(ex);
             }
-            if (m_streamingPool.ContainsKey(st.ClientId))
+            lock (m_streamingPool)
             {
-                m_streamingPool.Remove(st.ClientId);
+                if (m_streamingPool.ContainsKey(st.ClientId))
+                {
+                    m_streamingPool.Remove(st.ClientId);
+                }
             }
         }
 
@@ -468,7 +477,12 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                     return ErrorServiceHandlerClient.ERR_BLUEMASTER_NOT_ENOUGHT_SCANNING_SERVICE;
                 }
 
-                if (!m_streamingPool.ContainsKey(request.ScanRequest.Request.ClientId))
+                bool started;
+                lock (m_streamingPool)
+                {
+                    started = m_streamingPool.ContainsKey(request.ScanRequest.Request.ClientId);
+                }
+                if (!started)
                 {
                     // Start thread
                     Thread t = new Thread(new ParameterizedThreadStart(streamBluetoothDataFlow));
@@ -507,11 +521,14 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 request.ScanRequest.Filter = new ElbeTecFilter();
 
                 // Stop streaming thread
-                if (m_streamingPool.ContainsKey(request.ScanRequest.Request.ClientId))
+                lock (m_streamingPool)
                 {
-                    m_streamingPool[request.ScanRequest.Request.ClientId].setCancellation(true);
-                    // Force thread cancellation
-                    m_streamingPool[request.ScanRequest.Request.ClientId].CancellationToken.Cancel();
+                    if (m_streamingPool.ContainsKey(request.ScanRequest.Request.ClientId))
+                    {
+                        m_streamingPool[request.ScanRequest.Request.ClientId].setCancellation(true);
+                        // Force thread cancellation
+                        m_streamingPool[request.ScanRequest.Request.ClientId].CancellationToken.Cancel();
+                    }
                 }
 
                 JalnotorError response = m_bleMasterClient.StopBluetoothDataFlow(request);

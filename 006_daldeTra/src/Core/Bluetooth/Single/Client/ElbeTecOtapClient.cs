@@ -305,7 +305,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 m_strHost = host;
                 m_iPort = port;
                 m_bleotapClient = new ElbeTecOtapPublicServiceClient(
-                    new Grpc.Core.Channel(m_strHost, m_iPort, Grpc.Core.ChannelCredentials.Insecure)
+                    openChannel(m_strHost, m_iPort)
                 );
                 return ErrorServiceHandlerBase.ERR_OK;
             }

@@ -56,7 +56,7 @@ namespace daldeTra.Core.Uwb.Single.Client
                 m_iPort = port;
 
                 // Create stub object used to communicate with available service.
-                m_uwbClient  = new UwbAnchorDataService.UwbAnchorDataServiceClient(new Grpc.Core.Channel(m_strHost, m_iPort, Grpc.Core.ChannelCredentials.Insecure));
+                m_uwbClient  = new UwbAnchorDataService.UwbAnchorDataServiceClient(openChannel(m_strHost, m_iPort));
 
                 return ErrorServiceHandlerBase.ERR_OK;
             }
@@ -83,8 +83,14 @@ namespace daldeTra.Core.Uwb.Single.Client
                         st.ClientId = request.ClientId;
                         st.UwbServerStream = serverStream;
 
-                        // Add the streaming object in the streaming thread pool
-                        m_streamingPool.Add(request.ClientId, st);
+                        // Add the streaming object in the streaming thread pool. A second start
+                        // that raced this one finds the entry taken and ends here, closing its
+                        // own stream and leaving the first one's entry.
+                        lock (m_streamingPool)
+                        {
+                            if (!m_streamingPool.TryAdd(request.ClientId, st))
+                                return;
+                        }
 
                         while(await serverStream.ResponseStream.MoveNext(st.CancellationToken.Token)) 
                         {
@@ -107,9 +113,12 @@ namespace daldeTra.Core.Uwb.Single.Client
                 m_strLastErrorMessage   = e.Message;
             }
 
-            if(m_streamingPool.ContainsKey(st.ClientId))
-            {   // Clean the streaming pool
-                m_streamingPool.Remove(st.ClientId);
+            lock (m_streamingPool)
+            {
+                if(m_streamingPool.ContainsKey(st.ClientId))
+                {   // Clean the streaming pool
+                    m_streamingPool.Remove(st.ClientId);
+                }
             }
         }
 
@@ -126,7 +135,12 @@ namespace daldeTra.Core.Uwb.Single.Client
 
                 request = getRequest();
 
-                if(false == m_streamingPool.ContainsKey(request.ClientId))
+                bool started;
+                lock (m_streamingPool)
+                {
+                    started = m_streamingPool.ContainsKey(request.ClientId);
+                }
+                if(false == started)
                 {
                     //
                     // Create a new thread and execute the streaming thread continously
