@@ -4,6 +4,7 @@ using Grpc.Core;
 using SyvoMex.Log;
 using SyvoMex.Error;
 using JalnotorAuthentication;
+using jalnotorMicroservicesGrpc.Constant;
 using lanlaZa.Interfaces.Service;
 using renroFen.Core.Grpc.Services;
 
@@ -11,7 +12,7 @@ namespace renroFen.Core.Grpc
 {
     public class JalnotorAuthenticationServer : IServiceMonitoring
     {
-        private const int I_GRPC_DEFAULT_PORT = 50050;
+        private const int I_GRPC_DEFAULT_PORT = JalnotorGrpcConstants.PORT_AUTHENTICATION_REMOTE_API;
         private const String S_GRPC_DEAFAULT_HOST = "0.0.0.0";
 
         private readonly Server m_server;
