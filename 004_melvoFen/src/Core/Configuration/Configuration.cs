@@ -262,8 +262,8 @@ namespace melvoFen.Core.Configuration
                                 m_configAuthentication = new lanlaZa.Configuration.CfgAuthentication();
                             }
 
-                            bool bConfigBindingOk = updateMqttConfig(iniBackupConfig);  
-                            if (!bConfigBindingOk)
+                            bool bConfigMqttOk = updateMqttConfig(iniBackupConfig);  
+                            if (!bConfigMqttOk)
                             {
                                 m_configurationMqtt = new CfgMqtt();
                             }
@@ -282,7 +282,7 @@ namespace melvoFen.Core.Configuration
 
                             // True only when all four sections loaded; one failed section makes
                             // the whole reload report false even though the others are applied.
-                            bConfigReloadedSuccesfuly = bConfigAuthOk && bConfigBindingOk && bConfigLogOk && bConfigUserOk;
+                            bConfigReloadedSuccesfuly = bConfigAuthOk && bConfigMqttOk && bConfigLogOk && bConfigUserOk;
 
                         }
                     }

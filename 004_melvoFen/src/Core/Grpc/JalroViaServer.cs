@@ -2,6 +2,7 @@ using melvoFen.Core.Configuration;
 using System;
 using Grpc.Core;
 using ElbeTec;
+using jalnotorMicroservicesGrpc.Constant;
 using melvoFen.Core.Grpc.Services;
 using SyvoMex.Log;
 using SyvoMex.Error;
@@ -17,7 +18,7 @@ namespace melvoFen.Core.Grpc
         /// <summary>
         /// Hard default value for gRPC server port
         /// </summary>
-        private const int I_GRPC_DEFAULT_PORT = 50051;
+        private const int I_GRPC_DEFAULT_PORT = JalnotorGrpcConstants.PORT_BLUETOOTH_REMOTE_API;
 
         /// <summary>
         /// Hard default value for gRPC server hostname. "0.0.0.0" means that gRPC server is listening for every incoming IP connection

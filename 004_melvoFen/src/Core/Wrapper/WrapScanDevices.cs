@@ -114,15 +114,13 @@ namespace melvoFen.Core.Wrapper
             {
                 ret.hasServiceData = true;
 
-                string tmp = string.Empty;
                 foreach(var elem in args.Advertisement.DataSections)
                 {
                     var data = new byte[elem.Data.Length];
                     using (var reader = Windows.Storage.Streams.DataReader.FromBuffer(elem.Data))
                     {
                         reader.ReadBytes(data);
-                        tmp = String.Format("{0}", BitConverter.ToString(data));
-                        ret.serviceData.Add(tmp);
+                        ret.serviceData.Add(BitConverter.ToString(data));
                     }
                 }
             }

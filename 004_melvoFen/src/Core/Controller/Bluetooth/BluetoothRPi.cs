@@ -8,7 +8,6 @@ using lanlaZa.Model.Bluetooth;
 using PiBlueZ;
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -36,7 +35,7 @@ namespace melvoFen.Core.Controller.Bluetooth
         Characteristic nordicTxCharacteristic = null;
         Characteristic nordicRxCharacteristic = null;
         /// <summary>
-        /// Never filled in; the scan loop uses a local list of the same name.
+        /// Never filled in; the scan loop keeps each pass's devices in a local list.
         /// </summary>
         List<IDevice1> m_scannedDevices = new List<IDevice1>();
 
@@ -459,28 +458,24 @@ namespace melvoFen.Core.Controller.Bluetooth
                                     .Select(obj => obj.Key)
                                     .Where(objectPath => objectPath.ToString().StartsWith(string.Format("{0}/", adapter.ObjectPath)));
 
-                        // This local list hides the m_scannedDevices field, so the field stays
-                        // empty and only this pass's list is used below.
-                        List<IDevice1> m_scannedDevices = devicesPath.Select(objectPath => Connection.System.CreateProxy<IDevice1>("org.bluez", objectPath)).ToList();
+                        // Only this pass's list is used below.
+                        List<IDevice1> scannedDevices = devicesPath.Select(objectPath => Connection.System.CreateProxy<IDevice1>("org.bluez", objectPath)).ToList();
 
                         // The handler is cleared before the new results are pushed, so readers
                         // only see the devices of the latest pass, and nothing between the clear
                         // and the last push.
                         BluetoothController.getInstance().BluetoothHandler.clear();
 
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(string.Format("Device Scanned during the operation : {0}", m_scannedDevices.Count), EnuLogLevel.LOG_LEVEL_INFO));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(string.Format("Device Scanned during the operation : {0}", scannedDevices.Count), EnuLogLevel.LOG_LEVEL_INFO));
 
-                        foreach (IDevice1 device in m_scannedDevices)
+                        foreach (IDevice1 device in scannedDevices)
                         {
-                            Stopwatch eachDevice = new Stopwatch();
-                            eachDevice.Start();
                             Device1Properties deviceProperties = await device.GetAllAsync();
-                            eachDevice.Stop();
                             BluetoothController.getInstance().BluetoothHandler.push(WrapScanDevices.getScannedDevice(deviceProperties));
                             printDeviceProperty(deviceProperties);
                         }
 
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(string.Format("Couter for restart : {0}", m_scannedDevices.Count - iCurrentDevicesGet), EnuLogLevel.LOG_LEVEL_INFO));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(string.Format("Couter for restart : {0}", scannedDevices.Count - iCurrentDevicesGet), EnuLogLevel.LOG_LEVEL_INFO));
                     }
                     catch (System.Exception e)
                     {

@@ -126,9 +126,6 @@ namespace melvoFen.Core.Controller.Bluetooth
             try
             {
 
-                // Timeout set to seconds
-                TimeSpan timeout = TimeSpan.FromSeconds(5);
-
                 // This replaces any earlier gatt, disconnected first, so one instance tracks a
                 // single device at a time.
                 gatt?.Disconnect();
@@ -179,9 +176,9 @@ namespace melvoFen.Core.Controller.Bluetooth
                 }
 
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Scanning adapter exception : " + eee.Message, EnuLogLevel.LOG_LEVEL_ERROR));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Scanning adapter exception : " + ex.Message, EnuLogLevel.LOG_LEVEL_ERROR));
                // Any exception while creating or connecting is reported with this single
                // connect-failed code.
                return await Task.FromResult(ErrorServiceHandlerBase.ERR_BLUETOOTH_CONNECT_DEVICE_FAILED);
@@ -214,9 +211,9 @@ namespace melvoFen.Core.Controller.Bluetooth
 
                 }
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[disconnectDevice]\t exception occurs while disconnecting from device : " + eee.Message, EnuLogLevel.LOG_LEVEL_ERROR));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[disconnectDevice]\t exception occurs while disconnecting from device : " + ex.Message, EnuLogLevel.LOG_LEVEL_ERROR));
                 nordicRxCharacteristic = null;
                 nordicTxCharacteristic = null;
                 return await Task.FromResult(ErrorServiceHandlerBase.ERR_BLUETOOTH_DISCONNECT_DEVICE_FAILED);
@@ -298,12 +295,12 @@ namespace melvoFen.Core.Controller.Bluetooth
                 }
 
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
                 // Any failure during enable, write, read or disable ends up here, so a partial
                 // reply is never returned.
                 errorCode = ErrorServiceHandlerBase.ERR_UNHANDLED_EXCEPTION;
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[sendCommandAsync]\t exception occurs while sending from device : " + eee.Message, EnuLogLevel.LOG_LEVEL_ERROR));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[sendCommandAsync]\t exception occurs while sending from device : " + ex.Message, EnuLogLevel.LOG_LEVEL_ERROR));
             }
 
             BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[sendCommandAsync]\tLeaving disconnect function with SUCCESS", EnuLogLevel.LOG_LEVEL_INFO));

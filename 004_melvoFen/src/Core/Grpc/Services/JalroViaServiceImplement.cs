@@ -556,7 +556,7 @@ namespace melvoFen.Core.Grpc.Services
         public async override Task<ElbeTecConnectResult> SendElbeTecCommand(ElbeTecConnectRequest request, ServerCallContext context)
         {
             BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[ENTER][SendElbeTecCommand] Try to connect to the authentication module"));
-            ElbeTecConnectResult conectionError = new ElbeTecConnectResult();
+            ElbeTecConnectResult connectResult = new ElbeTecConnectResult();
             JalnotorError errorTraceBase = checkEntryParameters(request);
             // The reply carries this marker unless sendCommandAsync succeeds. Clients can
             // therefore test Result even when the Error field is not checked.
@@ -668,12 +668,12 @@ namespace melvoFen.Core.Grpc.Services
             }
             BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] Error code : {errorTraceBase.Error}"));
             errorTraceBase.LastErrorMessage = getErrorMessage(errorTraceBase.Error);
-            conectionError.Error = errorTraceBase.Clone();
-            conectionError.Result = PayloadacknowledgeString;
+            connectResult.Error = errorTraceBase.Clone();
+            connectResult.Result = PayloadacknowledgeString;
             // The original request is echoed in the reply so a client can match results to
             // commands.
-            conectionError.InputRequest = request.Clone();
-            return await Task.FromResult(conectionError);
+            connectResult.InputRequest = request.Clone();
+            return await Task.FromResult(connectResult);
         }
 
         public async override Task<ElbeTecMicroserviceStatus> GetServiceStatus(JalnotorInputBaseRequest request, ServerCallContext context)
