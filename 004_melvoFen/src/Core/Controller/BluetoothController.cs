@@ -324,7 +324,7 @@ namespace melvoFen.Core.Controller
             if (m_internalConnector != null)
             {
                 // Update statitic
-                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.startScanner);
+                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.ScanStart);
 
                 // The call counter is bumped before the attempt, so statistics count failed starts
                 // as well as successful ones.
@@ -352,7 +352,7 @@ namespace melvoFen.Core.Controller
         {
             if (m_internalConnector != null)
             {
-                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.startScanner);
+                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.ScanStart);
                 uint uiResult = m_internalConnector.startBluetoothScanner(obj);
                 if (ErrorServiceHandlerBase.ERR_OK == uiResult)
                 {
@@ -372,7 +372,7 @@ namespace melvoFen.Core.Controller
         public List<BleScannedDevice> getLastScannedDevices()
         {
             // Update statistic
-            m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.getLastDevicesScanned);
+            m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.GetResults);
 
             // Return buffer
             return m_ringBufferBle.getLastValues();
@@ -388,7 +388,7 @@ namespace melvoFen.Core.Controller
             if (m_internalConnector != null)
             {
                 // Update statitic
-                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.stopScanner);
+                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.ScanStop);
 
                 // Stop
                 uint uiResult = m_internalConnector.stopBluetoothScanner(obj);
@@ -414,7 +414,7 @@ namespace melvoFen.Core.Controller
             if (m_internalConnector != null)
             {
                 // Update statitic
-                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.stopScanner);
+                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.ScanStop);
 
                 // Asynchr stop
                 uint uiResult = await m_internalConnector.stopBluetoothScannerAsync(obj);
@@ -483,11 +483,11 @@ namespace melvoFen.Core.Controller
             {
                 // Order of the branches matters only for readability: each filter type returns on
                 // its own branch, and an unknown type falls through to reject the device.
-                if (filter.filter_type.Equals(BleScanFilter.enuScanFilterType.NO_FILTER))
+                if (filter.filter_type.Equals(BleScanFilter.enuScanFilterType.no_filter))
                 {
                     return true;
                 }
-                else if (filter.filter_type.Equals(BleScanFilter.enuScanFilterType.FILTER_BROADCAST_NAME))
+                else if (filter.filter_type.Equals(BleScanFilter.enuScanFilterType.contain_string))
                 {
                     // An null or empty broadcast-name filter accepts every device. Otherwise the
                     // match is a case-sensitive substring, e.g. filter "Sens" accepts "MySensor01"
@@ -504,7 +504,7 @@ namespace melvoFen.Core.Controller
 
                     return true;
                 }
-                else if (filter.filter_type.Equals(BleScanFilter.enuScanFilterType.FILTER_WHITELIST))
+                else if (filter.filter_type.Equals(BleScanFilter.enuScanFilterType.match_white_list))
                 {
                     // A null white list accepts every device; a set list matches the local name by
                     // exact key, so a nameless device is always rejected.
@@ -519,7 +519,7 @@ namespace melvoFen.Core.Controller
 
                     return true;
                 }
-                else if (filter.filter_type.Equals(BleScanFilter.enuScanFilterType.FILTER_BY_RSSI))
+                else if (filter.filter_type.Equals(BleScanFilter.enuScanFilterType.maximum_rssi))
                 {
 
                     // The comparison is strict: with maximum_rssi at -70, a device at -70 or -85
@@ -531,7 +531,7 @@ namespace melvoFen.Core.Controller
 
                     return true;
                 }
-                else if (filter.filter_type.Equals(BleScanFilter.enuScanFilterType.FILTER_BY_MANUFACTURERDATA))
+                else if (filter.filter_type.Equals(BleScanFilter.enuScanFilterType.manufacturer_data_only))
                 {
                     if (device.hasManufacturerData == false)
                     {
@@ -561,7 +561,7 @@ namespace melvoFen.Core.Controller
             {
                 // The state moves to ConnectionSubscribing before awaiting, so a status request
                 // during the connect sees the attempt in progress.
-                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.connectDevice);
+                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.InternalConnect);
 
                 // Update microservice current state
                 bluetoothMicroserviceState.setCurrentState(ElbeTecMicroserviceStatus.Types.ScannerStatus.Connecting);
@@ -600,7 +600,7 @@ namespace melvoFen.Core.Controller
             if (m_internalConnector != null)
             {
                 // Update statistics
-                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.disconnectDevice);
+                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.InternalDisconnect);
 
                 // Asynchr disconnect
                 uint uiResult = await m_internalConnector.disconnectDeviceAsync(obj);
@@ -649,7 +649,7 @@ namespace melvoFen.Core.Controller
             if (m_internalConnector != null)
             {
                 // Commands are counted even when they are then refused for lack of a connection.
-                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.sendCommand);
+                m_bluetoothStatistics.increment(BleMicroserviceStats.enuFunctionBleMicroservice.SendCommand);
 
                 // Control current state
                 if (bluetoothMicroserviceState.getCurrentState().Equals(ElbeTecMicroserviceStatus.Types.ScannerStatus.Connected))

@@ -14,12 +14,6 @@ namespace lanlaZa.Model.Bluetooth
             match_white_list,
             maximum_rssi,
             manufacturer_data_only,
-
-            NO_FILTER = no_filter,
-            FILTER_BROADCAST_NAME = contain_string,
-            FILTER_WHITELIST = match_white_list,
-            FILTER_BY_RSSI = maximum_rssi,
-            FILTER_BY_MANUFACTURERDATA = manufacturer_data_only,
         }
 
         public enuScanFilterType filter_type;

@@ -55,7 +55,7 @@ namespace lanlaZa.Model.Bluetooth
         /// gives "0A-FF". A null value throws.
         /// </summary>
         public static string formatBluezDataPair(string key, object value){
-            string data = string.Empty;
+            string data;
             if (value is Byte[] || value is byte[])
             {
                 data = string.Format("{0}{1}{2}{3}{4}", KEY_UUID, key, KEY_SEP, KEY_BUFFER, BitConverter.ToString((Byte[])value));

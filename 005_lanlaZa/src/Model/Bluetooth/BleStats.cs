@@ -17,14 +17,7 @@ namespace lanlaZa.Model.Bluetooth
             GetResults,
             SendCommand,
             InternalConnect,
-            InternalDisconnect,
-
-            startScanner = ScanStart,
-            stopScanner = ScanStop,
-            getLastDevicesScanned = GetResults,
-            sendCommand = SendCommand,
-            connectDevice = InternalConnect,
-            disconnectDevice = InternalDisconnect
+            InternalDisconnect
         }
  
         private uint m_uiCountNumberStartScan = 0;
