@@ -63,10 +63,5 @@ namespace daldeTra.Core
                 RequestId = Guid.NewGuid().ToString()
             };
         }
-
-        protected JalnotorInputBaseRequest getBleRequest()
-        {
-            return getRequest();
-        }
     }
 }

@@ -55,8 +55,8 @@ namespace daldeTra.Core.Bluetooth.Connector
             {
                 if (!Contain(config))
                 {
-                    ElbeTecClient _clients = new ElbeTecClient();
-                    UInt32 err_auth = authenticateClient(config, _clients);
+                    ElbeTecClient client = new ElbeTecClient();
+                    UInt32 err_auth = authenticateClient(config, client);
                     if (ErrorServiceHandlerBase.ERR_OK != err_auth)
                     {
                         LoggerHandler.getInstance().Logger.add(new LogItem("[BluetoothBasePool]\t[addClient]\tRemove the client to the list because cannot authenticate id=" + config.id + " !"
@@ -64,7 +64,7 @@ namespace daldeTra.Core.Bluetooth.Connector
                     }
                     else
                     {
-                        m_poolClients.Add(config, _clients);
+                        m_poolClients.Add(config, client);
                     }
                     return err_auth;
                 }
@@ -157,7 +157,7 @@ namespace daldeTra.Core.Bluetooth.Connector
             if ((null != client) && (null != config))
             {
                 // Open the GRPC connection to the host on port.
-                UInt32 err_connect = client.connect(config.host, (int)config.port);
+                UInt32 err_connect = client.connect(config.host, config.port);
                 if (ErrorServiceHandlerBase.ERR_OK != err_connect)
                 {
                     LoggerHandler.getInstance().Logger.add(new LogItem(
@@ -262,16 +262,16 @@ namespace daldeTra.Core.Bluetooth.Connector
         /// <returns>The target microservice.</returns>
         public CfgBluetooth getConfiguration(String micorservice_id)
         {
-            CfgBluetooth client = null;
+            CfgBluetooth config = null;
             foreach (KeyValuePair<CfgBluetooth, ElbeTecClient> entry in m_poolClients)
             {
                 if (entry.Key.id.Equals(micorservice_id))
                 {
-                    client = entry.Key;
+                    config = entry.Key;
                     break;
                 }
             }
-            return client;
+            return config;
         }
 
         /// <summary>

@@ -173,7 +173,7 @@ namespace lanlaZa.Controller.Authentication
 
         public bool disconnect()
         {
-            uint ret = logout();
+            logout();
 
             return true;
         }

@@ -71,7 +71,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                     throw new SyvoMexException(ErrorServiceHandlerClient.ERR_INVALID_PASSWORD);
                 checkConnected();
 
-                JalnotorAuthenticationResponse response = m_bleClient.Connect(new JalnotorAuthenticationRequest { Login = login, Certificate = password, Request = getBleRequest() });
+                JalnotorAuthenticationResponse response = m_bleClient.Connect(new JalnotorAuthenticationRequest { Login = login, Certificate = password, Request = getRequest() });
                 if (ErrorServiceHandlerBase.ERR_OK == response.Error.Error)
                 {
                     m_strInternalSessionId = response.SessionId;
@@ -89,7 +89,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
             try
             {
                 checkConnected();
-                return keepError(m_bleClient.Disconnect(getBleRequest()));
+                return keepError(m_bleClient.Disconnect(getRequest()));
             }
             catch (Exception ex)
             {
@@ -99,7 +99,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
 
         private ElbeTecScanningRequest getScanningRequest(ElbeTecFilter bleFilter)
         {
-            return new ElbeTecScanningRequest { Request = getBleRequest(), Filter = bleFilter ?? new ElbeTecFilter() };
+            return new ElbeTecScanningRequest { Request = getRequest(), Filter = bleFilter ?? new ElbeTecFilter() };
         }
 
         public uint StartListening(ElbeTecFilter bleFilter)
@@ -120,7 +120,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
             try
             {
                 checkConnected();
-                ElbeTecScanResults results = m_bleClient.GetScannedDevices(getBleRequest());
+                ElbeTecScanResults results = m_bleClient.GetScannedDevices(getRequest());
                 keepError(results.Error);
                 if (ErrorServiceHandlerBase.ERR_OK == results.Error.Error && results.Scanned != null)
                     return new List<ElbeTecScanResultItem>(results.Scanned.Results);
@@ -137,7 +137,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
             try
             {
                 checkConnected();
-                return keepError(m_bleClient.StopBluetoothListening(getBleRequest()));
+                return keepError(m_bleClient.StopBluetoothListening(getRequest()));
             }
             catch (Exception ex)
             {
@@ -191,7 +191,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
             try
             {
                 checkConnected();
-                uint result = keepError(m_bleClient.StopBluetoothDataFlow(getBleRequest()));
+                uint result = keepError(m_bleClient.StopBluetoothDataFlow(getRequest()));
                 CancellationTokenSource cancellation = Interlocked.Exchange(ref m_streamCancellation, null);
                 cancellation?.Cancel();
                 return result;
@@ -212,7 +212,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
 
                 ElbeTecConnectResult result = m_bleClient.SendElbeTecCommand(new ElbeTecConnectRequest
                 {
-                    Request = getBleRequest(),
+                    Request = getRequest(),
                     TargetMacAddress = macAddress,
                     JalnotorCommand = command ?? string.Empty,
                     JalnotorCommandPassword = password ?? string.Empty,
@@ -232,7 +232,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
             try
             {
                 checkConnected();
-                return m_bleClient.GetServiceStatus(getBleRequest());
+                return m_bleClient.GetServiceStatus(getRequest());
             }
             catch (Exception ex)
             {
@@ -248,7 +248,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 checkConnected();
                 return keepError(m_bleClient.SetUserInformations(new JalnotorUserInformationsRequest
                 {
-                    Request = getBleRequest(),
+                    Request = getRequest(),
                     UserInformation = new ServiceInformations
                     {
                         UserSpecificDescription = description ?? string.Empty,
@@ -274,7 +274,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 checkConnected();
                 JalnotorLogResponse response = m_bleClient.GetLogInformations(new JalnotorLogRequest
                 {
-                    Request = getBleRequest(),
+                    Request = getRequest(),
                     AllValuesRequired = num_last_values_desired < 0,
                     MaxLogValues = (uint)Math.Max(0, num_last_values_desired)
                 });

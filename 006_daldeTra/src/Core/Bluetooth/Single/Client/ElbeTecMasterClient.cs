@@ -76,7 +76,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 JalnotorAuthenticationRequest request = new JalnotorAuthenticationRequest();
                 request.Login = login;
                 request.Certificate = password;
-                request.Request = getBleRequest();
+                request.Request = getRequest();
 
                 JalnotorAuthenticationResponse response = m_bleMasterClient.Connect(request);
 
@@ -107,7 +107,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                     throw new SyvoMexException(ErrorServiceHandlerClient.ERR_CLIENT_NOT_CONNECTED);
 
                 // Build request
-                JalnotorCommon.JalnotorInputBaseRequest request = getBleRequest();
+                JalnotorCommon.JalnotorInputBaseRequest request = getRequest();
                 JalnotorError response = m_bleMasterClient.Disconnect(request);
                 if (ErrorServiceHandlerBase.ERR_OK != response.Error)
                 {
@@ -135,7 +135,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
             try
             {
                 JalnotorManageMicroserviceRequest request = new JalnotorManageMicroserviceRequest();
-                request.Request = getBleRequest();
+                request.Request = getRequest();
                 request.MicroserviceInfos = new JalnotorMicroserviceItem();
                 request.MicroserviceInfos.Hostname = hostname;
                 request.MicroserviceInfos.Port = port;
@@ -173,10 +173,10 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                     throw new SyvoMexException(ErrorServiceHandlerClient.ERR_INVALID_HOST_ADDRESS);
 
                 JalnotorManageMicroserviceRequest request = new JalnotorManageMicroserviceRequest();
-                request.Request = getBleRequest();
+                request.Request = getRequest();
                 request.MicroserviceInfos = new JalnotorMicroserviceItem();
                 request.MicroserviceInfos.Hostname = hostname;
-                request.MicroserviceInfos.Port = (uint)JalnotorGrpcConstants.PORT_BLUETOOTH_REMOTE_API;
+                request.MicroserviceInfos.Port = JalnotorGrpcConstants.PORT_BLUETOOTH_REMOTE_API;
                 request.MicroserviceInfos.MicroserviceUsername = string.Empty;
                 request.MicroserviceInfos.MicroserviceId = microservice_id;
 
@@ -193,8 +193,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
         {
             try
             {
-                JalnotorInputBaseRequest request = new JalnotorInputBaseRequest();
-                request = getBleRequest();
+                JalnotorInputBaseRequest request = getRequest();
                 return m_bleMasterClient.ListMicroservices(request);
             }
             catch (Exception ex)
@@ -213,7 +212,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                     throw new SyvoMexException(ErrorServiceHandlerClient.ERR_INVALID_HOST_ADDRESS);
 
                 JalnotorMicroserviceGetInfosRequest request = new JalnotorMicroserviceGetInfosRequest();
-                request.Request = getBleRequest();
+                request.Request = getRequest();
                 request.TargetId = microservice_id;
 
                 return m_bleMasterClient.GetMicroservicesInfos(request);
@@ -229,8 +228,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
         {
             try
             {
-                JalnotorInputBaseRequest request = new JalnotorInputBaseRequest();
-                request = getBleRequest();
+                JalnotorInputBaseRequest request = getRequest();
                 JalnotorError result = m_bleMasterClient.ClearMicroservices(request);
                 if (null != result && ErrorServiceHandlerBase.ERR_OK != result.Error)
                 {
@@ -260,7 +258,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                     request.TargetServicesId.Add(startId);
                 }
                 request.ScanRequest = new ElbeTecScanningRequest();
-                request.ScanRequest.Request = getBleRequest();
+                request.ScanRequest.Request = getRequest();
                 request.ScanRequest.Filter = bleFilter.Clone();
 
                 ElbeTecMasterScanResult response = m_bleMasterClient.StartBluetoothListening(request);
@@ -285,7 +283,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
             try
             {
                 List<ElbeTecScanResultItem> allDevice = new List<ElbeTecScanResultItem>();
-                JalnotorInputBaseRequest request = getBleRequest();
+                JalnotorInputBaseRequest request = getRequest();
                 foreach (ElbeTecMasterScanResultItem result in m_bleMasterClient.GetScannedDevices(request).Results)
                 {
                     foreach (ElbeTecScanResultItem masterResult in result.MicroserviceResult.Scanned.Results)
@@ -307,7 +305,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
             try
             {
                 List<ElbeTecMasterScanResultItem> lastDevices = new List<ElbeTecMasterScanResultItem>();
-                JalnotorInputBaseRequest request = getBleRequest();
+                JalnotorInputBaseRequest request = getRequest();
                 foreach (ElbeTecMasterScanResultItem result in m_bleMasterClient.GetScannedDevices(request).Results)
                 {
                     lastDevices.Add(result);
@@ -326,7 +324,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
             try
             {
                 List<string> lastDevices = new List<string>();
-                JalnotorInputBaseRequest request = getBleRequest();
+                JalnotorInputBaseRequest request = getRequest();
                 foreach (string result in m_bleMasterClient.GetJsonScannedDevices(request).Results)
                 {
                     lastDevices.Add(result);
@@ -347,12 +345,12 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 // Add constant filter
                 ElbeTecMasterScanRequest request = new ElbeTecMasterScanRequest();
                 request.ScanMode = ElbeTecMasterScanRequest.Types.ScanMode.Stop;
-                foreach (string startId in stopServiceIds)
+                foreach (string stopId in stopServiceIds)
                 {
-                    request.TargetServicesId.Add(startId);
+                    request.TargetServicesId.Add(stopId);
                 }
                 request.ScanRequest = new ElbeTecScanningRequest();
-                request.ScanRequest.Request = getBleRequest();
+                request.ScanRequest.Request = getRequest();
                 request.ScanRequest.Filter = new ElbeTecFilter();
 
                 ElbeTecMasterScanResult response = m_bleMasterClient.StopBluetoothListening(request);
@@ -468,7 +466,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                     request.TargetServicesId.Add(startId);
                 }
                 request.ScanRequest = new ElbeTecScanningRequest();
-                request.ScanRequest.Request = getBleRequest();
+                request.ScanRequest.Request = getRequest();
                 request.ScanRequest.Filter = bleFilter.Clone();
 
                 uint result = startBluetoothScanner(bleFilter, startServiceIds);
@@ -517,7 +515,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                     request.TargetServicesId.Add(stopId);
                 }
                 request.ScanRequest = new ElbeTecScanningRequest();
-                request.ScanRequest.Request = getBleRequest();
+                request.ScanRequest.Request = getRequest();
                 request.ScanRequest.Filter = new ElbeTecFilter();
 
                 // Stop streaming thread

@@ -38,7 +38,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
             bool isOtapReady = false;
             try
             {
-                JalnotorInputBaseRequest request = getBleRequest();
+                JalnotorInputBaseRequest request = getRequest();
                 JalnotorOtapReadyResult result = m_bleotapClient.CheckOtapReady(request);
                 if (ErrorServiceHandlerBase.ERR_OK == result.Error.Error)
                 {
@@ -74,7 +74,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 request.AuthenticationMicroserviceHostname = authetication_base_hostname;
                 request.AuthenticationMicroservicePort = authetication_base_port;
                 request.NordicDevicePortCom = nordic_port_com;
-                request.Request = getBleRequest();
+                request.Request = getRequest();
 
                 JalnotorConfigurationServiceResponse result = m_bleotapClient.ConfigureService(request);
                 return result.Error;
@@ -104,7 +104,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 request.TagPassword = password;
                 request.TagConfigurationBuffer = config;
                 request.TagValuesBuffer = value;
-                request.Request = getBleRequest();
+                request.Request = getRequest();
 
                 JalnotorConfigurationTagResponse result = m_bleotapClient.ConfigureTag(request);
                 return result.Error;
@@ -128,7 +128,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 {
                     throw new SyvoMexException(ErrorServiceHandlerClient.ERR_CLIENT_NOT_CONNECTED);
                 }
-                JalnotorInputBaseRequest request = getBleRequest();
+                JalnotorInputBaseRequest request = getRequest();
                 return m_bleotapClient.GetServiceStatus(request);
             }
             catch (Exception ex)
@@ -166,7 +166,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 request.TagPassword = password;
                 request.OtapFilePath = otap_file_path;
                 request.ForceUploadOtapNrf = force_upload_otap_nrf;
-                request.Request = getBleRequest();
+                request.Request = getRequest();
 
                 JalnotorOtapResponse result = m_bleotapClient.Otap(request);
                 return result.Error;
@@ -189,7 +189,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 JalnotorOtapUploadRequest request = new JalnotorOtapUploadRequest();
                 request.OtapFilePath = file_path;
                 request.OtapFileDest = string.Empty;
-                request.Request = getBleRequest();
+                request.Request = getRequest();
 
                 var result = m_bleotapClient.UploadOtapFile(request);
                 return result.Error;
@@ -227,7 +227,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 JalnotorAuthenticationRequest authenticationrequest = new JalnotorAuthenticationRequest();
                 authenticationrequest.Login = login;
                 authenticationrequest.Certificate = password;
-                authenticationrequest.Request = getBleRequest();
+                authenticationrequest.Request = getRequest();
 
                 JalnotorAuthenticationResponse _response = m_bleotapClient.Connect(authenticationrequest);
                 if (ErrorServiceHandlerBase.ERR_OK == _response.Error.Error)
@@ -258,7 +258,7 @@ namespace daldeTra.Core.Bluetooth.Single.Client
                 {
                     throw new SyvoMexException(ErrorServiceHandlerClient.ERR_CLIENT_NOT_CONNECTED);
                 }
-                JalnotorInputBaseRequest request = getBleRequest();
+                JalnotorInputBaseRequest request = getRequest();
                 JalnotorError _response = m_bleotapClient.Disconnect(request);
                 if (ErrorServiceHandlerBase.ERR_OK == _response.Error)
                 {

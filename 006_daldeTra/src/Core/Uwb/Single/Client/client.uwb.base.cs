@@ -131,16 +131,14 @@ namespace daldeTra.Core.Uwb.Single.Client
                     throw new SyvoMexException(ErrorServiceHandlerClient.ERR_CLIENT_NOT_CONNECTED);
                 }
 
-                JalnotorInputBaseRequest request = new JalnotorInputBaseRequest();
-
-                request = getRequest();
+                JalnotorInputBaseRequest request = getRequest();
 
                 bool started;
                 lock (m_streamingPool)
                 {
                     started = m_streamingPool.ContainsKey(request.ClientId);
                 }
-                if(false == started)
+                if(!started)
                 {
                     //
                     // Create a new thread and execute the streaming thread continously
