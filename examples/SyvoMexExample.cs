@@ -25,8 +25,8 @@ namespace Examples
         {
             Directory.CreateDirectory(folder);
             Logger logger = LoggerHandler.getInstance().Logger;
-            logger.add(new LogItem("example started", EnuLogLevel.INFO));
-            logger.add(new LogItem("disk almost full", EnuLogLevel.WARN));
+            logger.add(new LogItem("example started", EnuLogLevel.Info));
+            logger.add(new LogItem("disk almost full", EnuLogLevel.Warning));
             logger.flush(Path.Combine(folder, "example.log"));
             Console.WriteLine("warnings: " + logger.getLastItems(10, EnuLogLevel.Warning).Count + ", log in " + Path.Combine(folder, "example.log"));
 

@@ -28,14 +28,14 @@ namespace Tests
             Logger logger = new Logger();
             int raised = 0;
             logger.evNewLogItemAdded += (s, i) => raised++;
-            logger.add(new LogItem("first", EnuLogLevel.LOG_LEVEL_INFO));
-            logger.add(new LogItem("warn", EnuLogLevel.WARN));
+            logger.add(new LogItem("first", EnuLogLevel.Info));
+            logger.add(new LogItem("warn", EnuLogLevel.Warning));
             logger.add(new InvalidOperationException("boom"));
 
             Assert.Equal(3, raised);
             Assert.Empty(logger.getLastItems(0));
             Assert.Equal("boom", logger.getLastItems(1).Single().Message);
-            Assert.Equal(new[] { "warn" }, logger.getLastItems(5, EnuLogLevel.LOG_WARNING).Select(i => i.Message));
+            Assert.Equal(new[] { "warn" }, logger.getLastItems(5, EnuLogLevel.Warning).Select(i => i.Message));
             Assert.Equal(2, logger.getLastItems(5, EnuLogLevel.Info | EnuLogLevel.Exception).Count);
 
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "/log.txt");

@@ -3,8 +3,7 @@ using System;
 namespace SyvoMex.Log
 {
     /// <summary>
-    /// Log levels as flags, so a mask selects several levels; the parts name the same level
-    /// in several ways, and each name of a level has that level's value.
+    /// Log levels as flags, so a mask selects several levels.
     /// </summary>
     [Flags]
     public enum EnuLogLevel
@@ -15,13 +14,7 @@ namespace SyvoMex.Log
         Error = 0x08,
         Critical = 0x10,
         Exception = 0x20,
-        All = Debug | Info | Warning | Error | Critical | Exception,
-
-        DEBUG = Debug, LOG_DEBUG = Debug, LOG_LEVEL_DEBUG = Debug, eDEBUG = Debug,
-        INFO = Info, LOG_LEVEL_INFO = Info,
-        WARN = Warning, LOG_WARNING = Warning, LOG_LEVEL_WARNING = Warning,
-        ERROR = Error, LOG_ERROR = Error, LOG_LEVEL_ERROR = Error, eERROR = Error,
-        LOG_LEVEL_CRITICAL = Critical
+        All = Debug | Info | Warning | Error | Critical | Exception
     }
 
     public enum EnuLogOrigin

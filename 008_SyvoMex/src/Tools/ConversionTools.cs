@@ -113,8 +113,7 @@ namespace SyvoMex.Tools
                 string ascii = string.Empty;
                 for (int i = 0; i < hexString.Length; i += 2)
                 {
-                    String hs = string.Empty;
-                    hs = hexString.Substring(i, 2);
+                    String hs = hexString.Substring(i, 2);
                     UInt32 decval = global::System.Convert.ToUInt32(hs, 16);
                     char character = global::System.Convert.ToChar(decval);
                     ascii += character;

@@ -143,7 +143,7 @@ namespace WelvaVia.Controllers
                     // still returns true.
                     if (false == File.Exists(filesystem_config_file))
                     {
-                        Logger.add(new LogItem("configuration.ini file doesn't exist now, but maybe later.", EnuLogLevel.WARN));
+                        Logger.add(new LogItem("configuration.ini file doesn't exist now, but maybe later.", EnuLogLevel.Warning));
                     }
                     else
                     {
@@ -164,15 +164,15 @@ namespace WelvaVia.Controllers
                     Logger.setAutoFlush(true, m_logfilepath);
 
 
-                    Logger.add(new LogItem("Root Configuration Folder : " + m_WirepasMicroServiceFileSystem.AppRoot, EnuLogLevel.WARN));
-                    Logger.add(new LogItem("Output logfile : " + m_logfilepath, EnuLogLevel.WARN));
+                    Logger.add(new LogItem("Root Configuration Folder : " + m_WirepasMicroServiceFileSystem.AppRoot, EnuLogLevel.Warning));
+                    Logger.add(new LogItem("Output logfile : " + m_logfilepath, EnuLogLevel.Warning));
 
 
                     bret = true;
                 }
                 else
                 {
-                     Logger.add(new LogItem("The File System cannot be initialized.", EnuLogLevel.ERROR));       
+                     Logger.add(new LogItem("The File System cannot be initialized.", EnuLogLevel.Error));       
                 }
 
                 return bret;

@@ -234,7 +234,7 @@ namespace melvoFen.Core.Configuration
                 m_BluetoothMicroServiceFileSystem = PrireVik.getInstance().BluetoothMicroServiceFileSystem;
 
                 //simply check we have the structure of file system.
-                System.Console.WriteLine(new LogItem("Root Configuration Folder : " + m_BluetoothMicroServiceFileSystem.AppRoot, EnuLogLevel.INFO).getLine());
+                System.Console.WriteLine(new LogItem("Root Configuration Folder : " + m_BluetoothMicroServiceFileSystem.AppRoot, EnuLogLevel.Info).getLine());
 
                 bool bConfigReloadedSuccesfuly = false;
                 // Serializes reloads so two update() calls cannot interleave the per-section reads
@@ -323,37 +323,37 @@ namespace melvoFen.Core.Configuration
             if (m_configAuthentication != null && m_configurationMqtt != null && m_configurationLog != null)
             {
                 //print.
-                System.Console.WriteLine(new LogItem("[Config]\t[authentication] === SECTION === ", EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem(string.Format("[Config]\t[authentication] enable : {0}", m_configAuthentication.enable), EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem("[Config]\t[authentication] host : " + m_configAuthentication.host, EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem(string.Format("[Config]\t[authentication] port : {0}", m_configAuthentication.port), EnuLogLevel.DEBUG).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[authentication] === SECTION === ", EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem(string.Format("[Config]\t[authentication] enable : {0}", m_configAuthentication.enable), EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[authentication] host : " + m_configAuthentication.host, EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem(string.Format("[Config]\t[authentication] port : {0}", m_configAuthentication.port), EnuLogLevel.Debug).getLine());
                 if (m_configAuthentication.login != null)
                 {
-                    System.Console.WriteLine(new LogItem("[Config]\t[authentication] login : " + m_configAuthentication.login, EnuLogLevel.DEBUG).getLine());
+                    System.Console.WriteLine(new LogItem("[Config]\t[authentication] login : " + m_configAuthentication.login, EnuLogLevel.Debug).getLine());
                 }
                 // The password is never printed; only its presence is shown as the masked
                 // placeholder.
                 if (m_configAuthentication.password != null)
                 {
-                    System.Console.WriteLine(new LogItem("[Config]\t[authentication] password : " + HIDDEN_SECRET, EnuLogLevel.DEBUG).getLine());
+                    System.Console.WriteLine(new LogItem("[Config]\t[authentication] password : " + HIDDEN_SECRET, EnuLogLevel.Debug).getLine());
                 }
 
-                System.Console.WriteLine(new LogItem("[Config]\t[mqtt] === SECTION === ", EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem("[Config]\t[mqtt] host : " + m_configurationMqtt.hostname, EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem(string.Format("[Config]\t[mqtt] port : {0}", m_configurationMqtt.port), EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem("[Config]\t[mqtt] user : " + m_configurationMqtt.mqttuser, EnuLogLevel.DEBUG).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[mqtt] === SECTION === ", EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[mqtt] host : " + m_configurationMqtt.hostname, EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem(string.Format("[Config]\t[mqtt] port : {0}", m_configurationMqtt.port), EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[mqtt] user : " + m_configurationMqtt.mqttuser, EnuLogLevel.Debug).getLine());
                 // Printed masked even when the MQTT password is empty.
-                System.Console.WriteLine(new LogItem("[Config]\t[mqtt] password : " + HIDDEN_SECRET, EnuLogLevel.DEBUG).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[mqtt] password : " + HIDDEN_SECRET, EnuLogLevel.Debug).getLine());
 
-                System.Console.WriteLine(new LogItem("[Config]\t[log] === SECTION === ", EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem(string.Format("[Config]\t[log] enable : {0}", m_configurationLog.enable), EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem(string.Format("[Config]\t[log] level : {0}", m_configurationLog.level), EnuLogLevel.DEBUG).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[log] === SECTION === ", EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem(string.Format("[Config]\t[log] enable : {0}", m_configurationLog.enable), EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem(string.Format("[Config]\t[log] level : {0}", m_configurationLog.level), EnuLogLevel.Debug).getLine());
 
-                System.Console.WriteLine(new LogItem("[Config]\t[user] === SECTION === ", EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem("[Config]\t[user] description : " + m_userInfos.Description, EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem("[Config]\t[user] information : " + m_userInfos.Informations, EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem("[Config]\t[user] name : " + m_userInfos.Name, EnuLogLevel.DEBUG).getLine());
-                System.Console.WriteLine(new LogItem("[Config]\t[user] gps : " + m_userInfos.Gps, EnuLogLevel.DEBUG).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[user] === SECTION === ", EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[user] description : " + m_userInfos.Description, EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[user] information : " + m_userInfos.Informations, EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[user] name : " + m_userInfos.Name, EnuLogLevel.Debug).getLine());
+                System.Console.WriteLine(new LogItem("[Config]\t[user] gps : " + m_userInfos.Gps, EnuLogLevel.Debug).getLine());
                  
             }
         }

@@ -167,21 +167,21 @@ namespace melvoFen.Core.Controller
             if (eBluetoothTypeInterface.Equals(enuBluetoothInterface.bluetoothYesMan))
             {
                 m_internalConnector = new MockedBluetoothYESMAN();
-                BleMicroServiceConfiguration.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[DEBUG][updateAdapters] YESMAN Mocked adpater define.", SyvoMex.Log.EnuLogLevel.LOG_LEVEL_DEBUG));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[DEBUG][updateAdapters] YESMAN Mocked adpater define.", SyvoMex.Log.EnuLogLevel.Debug));
             }
             else if (eBluetoothTypeInterface.Equals(enuBluetoothInterface.bluetoothRPi))
             {
                 m_internalConnector = new melvoFen.Core.Controller.Bluetooth.BluetoothRPi();
-                BleMicroServiceConfiguration.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[DEBUG][updateAdapters] R-Pi adpater define.", SyvoMex.Log.EnuLogLevel.LOG_LEVEL_DEBUG));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[DEBUG][updateAdapters] R-Pi adpater define.", SyvoMex.Log.EnuLogLevel.Debug));
             }
             else if (eBluetoothTypeInterface.Equals(enuBluetoothInterface.bluetoothWindows))
             {
                 m_internalConnector = new melvoFen.Core.Controller.Bluetooth.BluetoothWindows();
-                BleMicroServiceConfiguration.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[DEBUG][updateAdapters] Windows adpater define.", SyvoMex.Log.EnuLogLevel.LOG_LEVEL_DEBUG));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[DEBUG][updateAdapters] Windows adpater define.", SyvoMex.Log.EnuLogLevel.Debug));
             }
             else
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[DEBUG][updateAdapters] no adpater define.", SyvoMex.Log.EnuLogLevel.LOG_LEVEL_DEBUG));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[DEBUG][updateAdapters] no adpater define.", SyvoMex.Log.EnuLogLevel.Debug));
             }
         }
 

@@ -131,10 +131,10 @@ namespace lanlaZa.Controller.Bluetooth
             if(eBluetoothClientTypeInterface == enuBluetoothClientInterface.bluetoothYesMan)
             {
                 m_internalConnector = new MockedBluetoothClientYESMAN();
-                LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[DEBUG][updateAdapters] YESMAN Mocked adpater define.", SyvoMex.Log.EnuLogLevel.eDEBUG));
+                LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[DEBUG][updateAdapters] YESMAN Mocked adpater define.", SyvoMex.Log.EnuLogLevel.Debug));
             } else
             {
-                LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[DEBUG][updateAdapters] no adpater define.", SyvoMex.Log.EnuLogLevel.eDEBUG));
+                LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[DEBUG][updateAdapters] no adpater define.", SyvoMex.Log.EnuLogLevel.Debug));
             }
         }
 
@@ -148,7 +148,7 @@ namespace lanlaZa.Controller.Bluetooth
             {
                 m_internalConnector = connector;
                 eBluetoothClientTypeInterface = enuBluetoothClientInterface.bluetooth_external_implementation;
-                LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[DEBUG][setConnector] A implemented connector has been associated.", SyvoMex.Log.EnuLogLevel.eDEBUG));
+                LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[DEBUG][setConnector] A implemented connector has been associated.", SyvoMex.Log.EnuLogLevel.Debug));
             }
         }
         /// <summary>
@@ -165,7 +165,7 @@ namespace lanlaZa.Controller.Bluetooth
                     if (ErrorServiceHandlerBase.ERR_OK != stat)
                     {
                         //Log
-                        LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[ERROR][BluetoothBaseController] StartListening return with error : {stat}", SyvoMex.Log.EnuLogLevel.eERROR));
+                        LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[ERROR][BluetoothBaseController] StartListening return with error : {stat}", SyvoMex.Log.EnuLogLevel.Error));
                     }
                     return stat;
                 }
@@ -195,7 +195,7 @@ namespace lanlaZa.Controller.Bluetooth
                 else
                 {
                     //Log
-                    LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[ERROR][GetScannedDevices] GetDevices Scanned interface non initialized.", SyvoMex.Log.EnuLogLevel.eERROR));
+                    LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[ERROR][GetScannedDevices] GetDevices Scanned interface non initialized.", SyvoMex.Log.EnuLogLevel.Error));
                     return new List<ElbeTecScanResultItem>();
                 }
             }
@@ -216,7 +216,7 @@ namespace lanlaZa.Controller.Bluetooth
                     if (ErrorServiceHandlerBase.ERR_OK != stat)
                     {
                         //Log
-                        LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[ERROR][BluetoothBaseController] StopListening return with error : {stat}", SyvoMex.Log.EnuLogLevel.eERROR));
+                        LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem($"[ERROR][BluetoothBaseController] StopListening return with error : {stat}", SyvoMex.Log.EnuLogLevel.Error));
                     }
                     return stat;
                 }
@@ -247,7 +247,7 @@ namespace lanlaZa.Controller.Bluetooth
                 else
                 {
                     //Log
-                    LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[ERROR][GetScannedDevices] GetDevices Scanned interface non initialized.", SyvoMex.Log.EnuLogLevel.eERROR));
+                    LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[ERROR][GetScannedDevices] GetDevices Scanned interface non initialized.", SyvoMex.Log.EnuLogLevel.Error));
                     return new Tuple<uint, string>(ErrorServiceHandlerBase.ERR_BLUETOOTH_INTERFACE_NON_INIT, ErrorServiceHandlerBase.getErrorMessage(ErrorServiceHandlerBase.ERR_BLUETOOTH_INTERFACE_NON_INIT));
                 }
             }
@@ -272,7 +272,7 @@ namespace lanlaZa.Controller.Bluetooth
                 else
                 {
                     //Log
-                    LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[ERROR][GetScannedDevices] GetDevices Scanned interface non initialized.", SyvoMex.Log.EnuLogLevel.eERROR));
+                    LoggerHandler.getInstance().Logger.add(new SyvoMex.Log.LogItem("[ERROR][GetScannedDevices] GetDevices Scanned interface non initialized.", SyvoMex.Log.EnuLogLevel.Error));
                     return new ElbeTecMicroserviceStatus();
                 }
             }

@@ -204,8 +204,7 @@ namespace SyvoMex.Model.Localization
 
             try
             {
-                LocalizationMap map = null;
-                map = JsonSerializer.Deserialize<LocalizationMap>(json);
+                LocalizationMap map = JsonSerializer.Deserialize<LocalizationMap>(json);
 
                 copy(map);
 
@@ -221,8 +220,6 @@ namespace SyvoMex.Model.Localization
 
         public string toJson()
         {
-            string strJson = string.Empty;
-
             return JsonSerializer.Serialize(this);
         }
 

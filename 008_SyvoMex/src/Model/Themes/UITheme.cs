@@ -95,7 +95,6 @@ namespace SyvoMex.Model.Themes
 
         public string toJson()
         {
-            string strJson = string.Empty;
             return JsonSerializer.Serialize(this);
         }
 
@@ -108,8 +107,7 @@ namespace SyvoMex.Model.Themes
         {
             try
             {
-                UITheme theme = null;
-                theme = JsonSerializer.Deserialize<UITheme>(json);
+                UITheme theme = JsonSerializer.Deserialize<UITheme>(json);
 
                 copy(theme);
                 

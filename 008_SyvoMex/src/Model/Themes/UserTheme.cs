@@ -68,7 +68,6 @@ namespace SyvoMex.Model.Themes
 
         public string toJson()
         {
-            string strJson = string.Empty;
             return System.Text.Json.JsonSerializer.Serialize(this);
         }
 
@@ -79,8 +78,7 @@ namespace SyvoMex.Model.Themes
         {
             try
             {
-                UserTheme theme = null;
-                theme = System.Text.Json.JsonSerializer.Deserialize<UserTheme>(json);
+                UserTheme theme = System.Text.Json.JsonSerializer.Deserialize<UserTheme>(json);
 
                 copy(theme);
 

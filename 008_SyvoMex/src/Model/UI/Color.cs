@@ -23,10 +23,9 @@ namespace SyvoMex.Model.UI
         {
             try
             {
-                Color theme = null;
-                theme = JsonSerializer.Deserialize<Color>(json);
+                Color color = JsonSerializer.Deserialize<Color>(json);
                 
-                copy(theme);
+                copy(color);
 
                 return true;
             }
@@ -39,7 +38,6 @@ namespace SyvoMex.Model.UI
 
         public string toJson()
         {
-            string strJson = string.Empty;
             return JsonSerializer.Serialize(this);
         }
 

@@ -14,8 +14,7 @@ namespace SyvoMex.Model.Users
         public static List<EnuUserType> getRoles() {
             // This order differs from getTranslatedRoles(), so indices in the two lists do not
             // correspond.
-            List<EnuUserType> _ret = new List<EnuUserType>() { EnuUserType.Administrator, EnuUserType.Developper, EnuUserType.ProductionManager, EnuUserType.ProductionOperator, EnuUserType.Demo, EnuUserType.Guest };
-            return _ret;
+            return new List<EnuUserType>() { EnuUserType.Administrator, EnuUserType.Developper, EnuUserType.ProductionManager, EnuUserType.ProductionOperator, EnuUserType.Demo, EnuUserType.Guest };
         }
 
         /// <summary>

@@ -24,14 +24,14 @@ namespace SyvoMex.Model.Versionning
 				object obj = JsonSerializer.Deserialize(json, typeof(SoftwareVersionInfo[]));
 				if(obj is SoftwareVersionInfo[]) {
 					softwareInfos = new List<SoftwareVersionInfo>();
-					foreach(object o in (obj as SoftwareVersionInfo[])) {
+					foreach(SoftwareVersionInfo o in (obj as SoftwareVersionInfo[])) {
 						softwareInfos.Add(new SoftwareVersionInfo() { 
-							buildDate = ((SoftwareVersionInfo)o).buildDate,
-							directLinkUrl = ((SoftwareVersionInfo)o).directLinkUrl,
-							softID = ((SoftwareVersionInfo)o).softID,
-							softName = ((SoftwareVersionInfo)o).softName,
-							softNews = ((SoftwareVersionInfo)o).softNews,
-							version = ((SoftwareVersionInfo)o).version
+							buildDate = o.buildDate,
+							directLinkUrl = o.directLinkUrl,
+							softID = o.softID,
+							softName = o.softName,
+							softNews = o.softNews,
+							version = o.version
 						});
 					}
 				}

@@ -62,7 +62,7 @@ namespace SyvoMex.Tools.Number
             // '1' from the last of string 
             int i;
             for (i = n - 1; i >= 0; i--)
-                if (str[(i)] == '1')
+                if (str[i] == '1')
                     break;
 
             // If there exists no '1' concat 1  
@@ -75,11 +75,11 @@ namespace SyvoMex.Tools.Number
             for (int k = i - 1; k >= 0; k--)
             {
                 //Just flip the values 
-                if (str[(k)] == '1')
-                    str.Remove(k, k+1-k).Insert(k, "0");
+                if (str[k] == '1')
+                    str.Remove(k, 1).Insert(k, "0");
 
                 else
-                    str.Remove(k, k + 1 - k).Insert(k, "1");
+                    str.Remove(k, 1).Insert(k, "1");
             }
 
             // return the modified string 

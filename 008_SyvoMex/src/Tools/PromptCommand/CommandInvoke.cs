@@ -62,7 +62,7 @@ namespace SyvoMex.Tools.PromptCommand
 
                         // The callback receives the full accumulated text on each pass, not only
                         // the newest line.
-                        if (callback!=null && callback != null)
+                        if (callback != null)
                             lock (proc) callback(FullOutputStandard, FullOutputError);
 
                         Thread.Sleep(10);

@@ -75,13 +75,12 @@ namespace SyvoMex.Tools.Serialization
         /// <returns>The object</returns>
         public object deserialized(Type objType, String data)
         {
-            XmlSerializer writer = new XmlSerializer(objType);
+            XmlSerializer reader = new XmlSerializer(objType);
             // The text is encoded as UTF-8 before parsing, as serialize decoded it. The caller
             // casts the result to objType.
             using (MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(data)))
             {
-                object obj = writer.Deserialize(memoryStream);
-                return (obj);
+                return reader.Deserialize(memoryStream);
             }
         }
     }

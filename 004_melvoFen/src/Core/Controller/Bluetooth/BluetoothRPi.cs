@@ -55,22 +55,22 @@ namespace melvoFen.Core.Controller.Bluetooth
 
             try
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[initialize]\tTrying to initialize : '" + adapterName + "'", EnuLogLevel.LOG_LEVEL_INFO));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[initialize]\tTrying to initialize : '" + adapterName + "'", EnuLogLevel.Info));
 
                 adapter = Connection.System.CreateProxy<IAdapter1>("org.bluez", (ObjectPath)adapterObjectPath);
 
                 if (adapter == null)
                 {
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[initialize]\tBluetooth adapter '" + adapterName + "' not found.", EnuLogLevel.LOG_LEVEL_ERROR));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[initialize]\tBluetooth adapter '" + adapterName + "' not found.", EnuLogLevel.Error));
                     return ErrorServiceHandlerBase.ERR_BLUEZ_WRONG_ADAPTER;
                 }
 
             }
             catch (System.Exception e)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[initialize]\tScanning adapter exception : " + e.Message, EnuLogLevel.LOG_LEVEL_CRITICAL));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[initialize]\tScanning adapter exception : " + e.Message, EnuLogLevel.Critical));
             }
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[initialize]\tAdapter : '" + adapterName + "' innitialized with SUCCESS", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[initialize]\tAdapter : '" + adapterName + "' innitialized with SUCCESS", EnuLogLevel.Info));
 
             return ErrorServiceHandlerBase.ERR_OK;
         }
@@ -80,7 +80,7 @@ namespace melvoFen.Core.Controller.Bluetooth
 
             try
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[release]\tTrying to initialize : '" + adapterName + "'", EnuLogLevel.LOG_LEVEL_INFO));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[release]\tTrying to initialize : '" + adapterName + "'", EnuLogLevel.Info));
 
                 // Disposes the shared system bus connection, which every proxy in this class
                 // relies on.
@@ -89,9 +89,9 @@ namespace melvoFen.Core.Controller.Bluetooth
             }
             catch (System.Exception e)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[release]\tScanning adapter exception : " + e.Message, EnuLogLevel.LOG_LEVEL_CRITICAL));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[release]\tScanning adapter exception : " + e.Message, EnuLogLevel.Critical));
             }
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[release]\tAdapter : '" + adapterName + "' released with SUCCESS", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[release]\tAdapter : '" + adapterName + "' released with SUCCESS", EnuLogLevel.Info));
 
             return ErrorServiceHandlerBase.ERR_OK;
         }
@@ -103,7 +103,7 @@ namespace melvoFen.Core.Controller.Bluetooth
         /// </summary>
         public async Task<UInt32> connectDeviceAsync(string macAddress)
         {
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tTrying to connect to mac address: '" + macAddress + "'", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tTrying to connect to mac address: '" + macAddress + "'", EnuLogLevel.Info));
             try
             {
                 // Overwrites currentDevice without disconnecting any device that was connected
@@ -118,10 +118,10 @@ namespace melvoFen.Core.Controller.Bluetooth
 
                 Device1Properties deviceProperties = await currentDevice.GetAllAsync();
 
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tConnecting to " + deviceProperties.Address + "...", EnuLogLevel.LOG_LEVEL_DEBUG));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tConnecting to " + deviceProperties.Address + "...", EnuLogLevel.Debug));
                 await currentDevice.ConnectAsync();
 
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tConnected.", EnuLogLevel.LOG_LEVEL_DEBUG));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tConnected.", EnuLogLevel.Debug));
 
                 // Get the services of this device
 
@@ -155,26 +155,26 @@ namespace melvoFen.Core.Controller.Bluetooth
                         }
                         else
                         {
-                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tNo Characteristic Nordic UART Tx and Rx Found.", EnuLogLevel.LOG_LEVEL_INFO));
+                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tNo Characteristic Nordic UART Tx and Rx Found.", EnuLogLevel.Info));
                         }
                     }
                     else
                     {
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tNo Service Properties Nordic UART Found", EnuLogLevel.LOG_LEVEL_INFO));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tNo Service Properties Nordic UART Found", EnuLogLevel.Info));
                     }
                 }
                 else
                 {
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tNo Service Nordic UART Found", EnuLogLevel.LOG_LEVEL_INFO));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tNo Service Nordic UART Found", EnuLogLevel.Info));
                 }
 
             }
             catch (System.Exception e)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Conection adapter exception : " + e.Message, EnuLogLevel.LOG_LEVEL_CRITICAL));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Conection adapter exception : " + e.Message, EnuLogLevel.Critical));
                 return await Task.FromResult(ErrorServiceHandlerBase.ERR_BLUETOOTH_CONNECT_DEVICE_FAILED);
             }
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tLeaving connection function with SUCCESS", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[connectDeviceAsync]\tLeaving connection function with SUCCESS", EnuLogLevel.Info));
 
             return await Task.FromResult(ErrorServiceHandlerBase.ERR_OK);
         }
@@ -185,7 +185,7 @@ namespace melvoFen.Core.Controller.Bluetooth
         /// </summary>
         public async Task<UInt32> disconnectDeviceAsync(object obj)
         {
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[disconnectDevice]\tTrying to disconnect from the current device.", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[disconnectDevice]\tTrying to disconnect from the current device.", EnuLogLevel.Info));
 
             try
             {
@@ -204,10 +204,10 @@ namespace melvoFen.Core.Controller.Bluetooth
             }
             catch (System.Exception e)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[disconnectDevice]\t exception occurs while disconnecting from device : " + e.Message, EnuLogLevel.LOG_LEVEL_CRITICAL));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[disconnectDevice]\t exception occurs while disconnecting from device : " + e.Message, EnuLogLevel.Critical));
             }
 
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[disconnectDevice]\tLeaving disconnect function with SUCCESS", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[disconnectDevice]\tLeaving disconnect function with SUCCESS", EnuLogLevel.Info));
 
             return await Task.FromResult(ErrorServiceHandlerBase.ERR_OK);
         }
@@ -222,7 +222,7 @@ namespace melvoFen.Core.Controller.Bluetooth
             UInt32 errorCode = ErrorServiceHandlerBase.ERR_OK;
             string resultCommandTag = string.Empty;
 
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[sendCommandAsync]\tTrying to sendCommandAsync for the current device.", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[sendCommandAsync]\tTrying to sendCommandAsync for the current device.", EnuLogLevel.Info));
 
             try
             {
@@ -235,7 +235,7 @@ namespace melvoFen.Core.Controller.Bluetooth
                     request = request + " " + command.password;
                     request = request + " " + command.arguments;
 
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Write command " + command.command + " " + command.arguments, EnuLogLevel.LOG_LEVEL_DEBUG));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Write command " + command.command + " " + command.arguments, EnuLogLevel.Debug));
                     byte[] writeByte = Encoding.ASCII.GetBytes(request);
                     var options = new Dictionary<string, object>();
                     await nordicTxCharacteristic.WriteValueAsync(writeByte, options);
@@ -244,23 +244,23 @@ namespace melvoFen.Core.Controller.Bluetooth
                     // the continuous read, which has no timeout here.
                     if (!command.isLongWaitCommand)
                     {
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Wait Notifying Event ReadAsync", EnuLogLevel.LOG_LEVEL_DEBUG));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Wait Notifying Event ReadAsync", EnuLogLevel.Debug));
                         resultCommandTag = await nordicRxCharacteristic.ReadValueAsyncEvent(TimeSpan.FromSeconds(10));
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Notify / Read result " + resultCommandTag, EnuLogLevel.LOG_LEVEL_DEBUG));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Notify / Read result " + resultCommandTag, EnuLogLevel.Debug));
                     }
                     else
                     {
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Wait Notifying Event LONG AND CONTINUOUS ReadAsync", EnuLogLevel.LOG_LEVEL_DEBUG));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Wait Notifying Event LONG AND CONTINUOUS ReadAsync", EnuLogLevel.Debug));
                         resultCommandTag = await nordicRxCharacteristic.ReadContinousValueAsyncEvent();
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Notify / Read result " + resultCommandTag, EnuLogLevel.LOG_LEVEL_DEBUG));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Notify / Read result " + resultCommandTag, EnuLogLevel.Debug));
 
                     }
 
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Stop Notifying", EnuLogLevel.LOG_LEVEL_DEBUG));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Stop Notifying", EnuLogLevel.Debug));
 
                     // If a read throws, the catch below turns notifications off instead.
                     await nordicRxCharacteristic.StopNotifyAsync();
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Command writed SUCCESSFULLY!!! ", EnuLogLevel.LOG_LEVEL_DEBUG));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Command writed SUCCESSFULLY!!! ", EnuLogLevel.Debug));
                 }
                 else
                 {
@@ -270,13 +270,13 @@ namespace melvoFen.Core.Controller.Bluetooth
             catch (System.Exception e)
             {
                 errorCode = ErrorServiceHandlerBase.ERR_UNHANDLED_EXCEPTION;
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[sendCommandAsync]\tException occurs while sending command from device : " + e.Message, EnuLogLevel.LOG_LEVEL_CRITICAL));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[sendCommandAsync]\tException occurs while sending command from device : " + e.Message, EnuLogLevel.Critical));
                 // Notifications are turned off again, so the next command starts them afresh.
                 try { await nordicRxCharacteristic.StopNotifyAsync(); } catch (System.Exception) { }
             }
 
             // Logged on every path, including errors; the returned code is the real result.
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[sendCommandAsync]\tLeaving sendCommandAsync function with SUCCESS", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[sendCommandAsync]\tLeaving sendCommandAsync function with SUCCESS", EnuLogLevel.Info));
 
             return await Task.FromResult(new Tuple<UInt32, String>(errorCode, resultCommandTag));
         }
@@ -307,7 +307,7 @@ namespace melvoFen.Core.Controller.Bluetooth
             {
                 if (adapter == null)
                 {
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[startBluetoothScannerAsync]\tBluetooth adapter is not initialized, please call initialize() function before attempting a scan.", EnuLogLevel.LOG_LEVEL_ERROR));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[startBluetoothScannerAsync]\tBluetooth adapter is not initialized, please call initialize() function before attempting a scan.", EnuLogLevel.Error));
                     return await Task.FromResult(ErrorServiceHandlerBase.ERR_BLUEZ_WRONG_ADAPTER);
                 }
 
@@ -319,11 +319,11 @@ namespace melvoFen.Core.Controller.Bluetooth
                 thRunningAdvertisingAcquisition = new Thread(() => LEAdvertisingDoWork().Wait());
                 thRunningAdvertisingAcquisition.Start();
 
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[startBluetoothScannerAsync]\tStart Discovering and advertising thread is running.", EnuLogLevel.LOG_LEVEL_INFO));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[startBluetoothScannerAsync]\tStart Discovering and advertising thread is running.", EnuLogLevel.Info));
             }
             catch (System.Exception e)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[startBluetoothScannerAsync]\tScanning adapter exception : " + e.Message, EnuLogLevel.LOG_LEVEL_CRITICAL));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[startBluetoothScannerAsync]\tScanning adapter exception : " + e.Message, EnuLogLevel.Critical));
 
             }
 
@@ -341,7 +341,7 @@ namespace melvoFen.Core.Controller.Bluetooth
             {
                 if (adapter == null)
                 {
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[stopBluetoothScannerAsync]\tBluetooth adapter is not initialized, please call initialize() function before attempting a stop scanner.", EnuLogLevel.LOG_LEVEL_ERROR));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[stopBluetoothScannerAsync]\tBluetooth adapter is not initialized, please call initialize() function before attempting a stop scanner.", EnuLogLevel.Error));
                     return await Task.FromResult(ErrorServiceHandlerBase.ERR_BLUEZ_WRONG_ADAPTER);
                 }
 
@@ -373,11 +373,11 @@ namespace melvoFen.Core.Controller.Bluetooth
 
                 } while (state);
 
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[stopBluetoothScannerAsync]\tStop Discovering and advertising thread is stopped.", EnuLogLevel.LOG_LEVEL_INFO));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[stopBluetoothScannerAsync]\tStop Discovering and advertising thread is stopped.", EnuLogLevel.Info));
             }
             catch (System.Exception e)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[stopBluetoothScannerAsync]\tScanning adapter exception : " + e.Message, EnuLogLevel.LOG_LEVEL_CRITICAL));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[stopBluetoothScannerAsync]\tScanning adapter exception : " + e.Message, EnuLogLevel.Critical));
             }
 
             return await Task.FromResult(ErrorServiceHandlerBase.ERR_OK);
@@ -420,13 +420,13 @@ namespace melvoFen.Core.Controller.Bluetooth
         private async Task LEAdvertisingDoWork()
         {
 
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[LEAdvertisingDoWork]\tStarting Acquisition thread.", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[LEAdvertisingDoWork]\tStarting Acquisition thread.", EnuLogLevel.Info));
 
             try
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Using blue-z adapter to start scan : " + adapterObjectPath, EnuLogLevel.LOG_LEVEL_INFO));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Using blue-z adapter to start scan : " + adapterObjectPath, EnuLogLevel.Info));
 
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("staring dicover bluetooth devices !!!!!!", EnuLogLevel.LOG_LEVEL_INFO));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("staring dicover bluetooth devices !!!!!!", EnuLogLevel.Info));
 
                 await adapter.StartDiscoveryAsync();
 
@@ -441,7 +441,7 @@ namespace melvoFen.Core.Controller.Bluetooth
                 {
                     try
                     {
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Waiting start ", EnuLogLevel.LOG_LEVEL_INFO));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Waiting start ", EnuLogLevel.Info));
 
                         // Each pass re-reads every object BlueZ manages and rebuilds the device
                         // list from scratch, so a device BlueZ has already dropped no longer shows
@@ -466,7 +466,7 @@ namespace melvoFen.Core.Controller.Bluetooth
                         // and the last push.
                         BluetoothController.getInstance().BluetoothHandler.clear();
 
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(string.Format("Device Scanned during the operation : {0}", scannedDevices.Count), EnuLogLevel.LOG_LEVEL_INFO));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(string.Format("Device Scanned during the operation : {0}", scannedDevices.Count), EnuLogLevel.Info));
 
                         foreach (IDevice1 device in scannedDevices)
                         {
@@ -475,11 +475,11 @@ namespace melvoFen.Core.Controller.Bluetooth
                             printDeviceProperty(deviceProperties);
                         }
 
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(string.Format("Couter for restart : {0}", scannedDevices.Count - iCurrentDevicesGet), EnuLogLevel.LOG_LEVEL_INFO));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(string.Format("Couter for restart : {0}", scannedDevices.Count - iCurrentDevicesGet), EnuLogLevel.Info));
                     }
                     catch (System.Exception e)
                     {
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[LEAdvertisingDoWork]\tScanning restitution exception : " + e.Message, EnuLogLevel.LOG_LEVEL_CRITICAL));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[LEAdvertisingDoWork]\tScanning restitution exception : " + e.Message, EnuLogLevel.Critical));
                     }
 
                     // Short pause between passes so the loop does not hammer D-Bus; stopping
@@ -503,10 +503,10 @@ namespace melvoFen.Core.Controller.Bluetooth
             }
             catch (System.Exception e)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[LEAdvertisingDoWork]\tScanning adapter exception : " + e.Message, EnuLogLevel.LOG_LEVEL_CRITICAL));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[LEAdvertisingDoWork]\tScanning adapter exception : " + e.Message, EnuLogLevel.Critical));
             }
 
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[LEAdvertisingDoWork]\tEnd of Acquisition thread.", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothRPi]\t[LEAdvertisingDoWork]\tEnd of Acquisition thread.", EnuLogLevel.Info));
 
 
         }

@@ -86,11 +86,11 @@ namespace melvoFen.Core.Controller.Bluetooth
                 watcher.Start();
 
 
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[startBluetoothScannerAsync]\tStart Discovering and advertising thread is running.", EnuLogLevel.LOG_LEVEL_INFO));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[startBluetoothScannerAsync]\tStart Discovering and advertising thread is running.", EnuLogLevel.Info));
             }
             catch (Exception ex)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Scanning adapter exception : " + ex.Message, EnuLogLevel.LOG_LEVEL_ERROR));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Scanning adapter exception : " + ex.Message, EnuLogLevel.Error));
                 return await Task.FromResult(ErrorServiceHandlerBase.ERR_BLUETOOTH_START_SCANNER_FAILED);
             }
 
@@ -121,7 +121,7 @@ namespace melvoFen.Core.Controller.Bluetooth
         {
 
 
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[connectDeviceAsync]\tTrying to connect to mac address: '" + macAddress + "'", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[connectDeviceAsync]\tTrying to connect to mac address: '" + macAddress + "'", EnuLogLevel.Info));
 
             try
             {
@@ -150,7 +150,7 @@ namespace melvoFen.Core.Controller.Bluetooth
                 if (gatt.IsConnected)
                 {
 
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[connectDeviceAsync]\tConnected.", EnuLogLevel.LOG_LEVEL_WARNING));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[connectDeviceAsync]\tConnected.", EnuLogLevel.Warning));
                     if (gatt.ServiceExists(nordicUartService))
                     {
                         //find UUID
@@ -159,14 +159,14 @@ namespace melvoFen.Core.Controller.Bluetooth
 
                         if (nordicTxCharacteristic == null || nordicRxCharacteristic == null)
                         {
-                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[connectDeviceAsync]\tNo Characteristic Nordic UART Tx and Rx Found.", EnuLogLevel.LOG_LEVEL_INFO));
+                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[connectDeviceAsync]\tNo Characteristic Nordic UART Tx and Rx Found.", EnuLogLevel.Info));
                         }
                        
 
                     }
                     else
                     {
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[connectDeviceAsync]\tNo service Nordic Found.", EnuLogLevel.LOG_LEVEL_INFO));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[connectDeviceAsync]\tNo service Nordic Found.", EnuLogLevel.Info));
                     }
 
                 }
@@ -178,14 +178,14 @@ namespace melvoFen.Core.Controller.Bluetooth
             }
             catch (Exception ex)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Scanning adapter exception : " + ex.Message, EnuLogLevel.LOG_LEVEL_ERROR));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Scanning adapter exception : " + ex.Message, EnuLogLevel.Error));
                // Any exception while creating or connecting is reported with this single
                // connect-failed code.
                return await Task.FromResult(ErrorServiceHandlerBase.ERR_BLUETOOTH_CONNECT_DEVICE_FAILED);
             }
 
 
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[connectDeviceAsync]\tLeaving connection function with SUCCESS", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[connectDeviceAsync]\tLeaving connection function with SUCCESS", EnuLogLevel.Info));
 
             return await Task.FromResult(ErrorServiceHandlerBase.ERR_OK);
         }
@@ -194,7 +194,7 @@ namespace melvoFen.Core.Controller.Bluetooth
         // -----------------------------------------------------------------------------------
         public async Task<uint> disconnectDeviceAsync(object obj)
         {
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[disconnectDevice]\tTrying to disconnect from the current device.", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[disconnectDevice]\tTrying to disconnect from the current device.", EnuLogLevel.Info));
             try
             {
                 // Disconnect before any connect is a no-op that still reports ERR_OK.
@@ -213,13 +213,13 @@ namespace melvoFen.Core.Controller.Bluetooth
             }
             catch (Exception ex)
             {
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[disconnectDevice]\t exception occurs while disconnecting from device : " + ex.Message, EnuLogLevel.LOG_LEVEL_ERROR));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[disconnectDevice]\t exception occurs while disconnecting from device : " + ex.Message, EnuLogLevel.Error));
                 nordicRxCharacteristic = null;
                 nordicTxCharacteristic = null;
                 return await Task.FromResult(ErrorServiceHandlerBase.ERR_BLUETOOTH_DISCONNECT_DEVICE_FAILED);
             }
 
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[disconnectDevice]\tLeaving disconnect function with SUCCESS", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[disconnectDevice]\tLeaving disconnect function with SUCCESS", EnuLogLevel.Info));
             return await Task.FromResult(ErrorServiceHandlerBase.ERR_OK);
         }
 
@@ -232,7 +232,7 @@ namespace melvoFen.Core.Controller.Bluetooth
             uint errorCode = ErrorServiceHandlerBase.ERR_OK;
             string resultCommandTag = string.Empty;
 
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[sendCommandAsync]\tTrying to sendCommandAsync for the current device.", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[sendCommandAsync]\tTrying to sendCommandAsync for the current device.", EnuLogLevel.Info));
             try
             {
 
@@ -260,14 +260,14 @@ namespace melvoFen.Core.Controller.Bluetooth
 
                     // The logged form leaves the password out, so it never appears in the log.
                     string commandLogged = (command.command + " " + command.arguments).TrimEnd();
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Write command " + commandLogged, EnuLogLevel.LOG_LEVEL_WARNING));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Write command " + commandLogged, EnuLogLevel.Warning));
                     
                     // ASCII encoding turns any non-ASCII character in the command into '?' before
                     // it is sent.
                     byte[] txbuffer = Encoding.ASCII.GetBytes(commandAdpater);
                     await nordicTxCharacteristic.WriteWithoutResponseAsync(txbuffer);
                     
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Wait ReadAsync", EnuLogLevel.LOG_LEVEL_WARNING));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(">>>>Wait ReadAsync", EnuLogLevel.Warning));
                     // The 100 ms pause gives the device time to produce its reply before the Rx
                     // characteristic is read. The reply is taken from this read, not from a
                     // notification callback.
@@ -283,8 +283,8 @@ namespace melvoFen.Core.Controller.Bluetooth
                     // reply string.
                     resultCommandTag = UTF8Encoding.UTF8.GetString(resultRx, 0, resultRx.Length);
 
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Notify / Read result " + resultCommandTag, EnuLogLevel.LOG_LEVEL_WARNING));
-                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Command writed SUCCESSFULLY!!! ", EnuLogLevel.LOG_LEVEL_WARNING));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Notify / Read result " + resultCommandTag, EnuLogLevel.Warning));
+                    BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("Command writed SUCCESSFULLY!!! ", EnuLogLevel.Warning));
 
 
                 }
@@ -300,10 +300,10 @@ namespace melvoFen.Core.Controller.Bluetooth
                 // Any failure during enable, write, read or disable ends up here, so a partial
                 // reply is never returned.
                 errorCode = ErrorServiceHandlerBase.ERR_UNHANDLED_EXCEPTION;
-                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[sendCommandAsync]\t exception occurs while sending from device : " + ex.Message, EnuLogLevel.LOG_LEVEL_ERROR));
+                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[sendCommandAsync]\t exception occurs while sending from device : " + ex.Message, EnuLogLevel.Error));
             }
 
-            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[sendCommandAsync]\tLeaving disconnect function with SUCCESS", EnuLogLevel.LOG_LEVEL_INFO));
+            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem("[BluetoothWindows]\t[sendCommandAsync]\tLeaving disconnect function with SUCCESS", EnuLogLevel.Info));
             return await Task.FromResult(new Tuple<uint, string>(errorCode, resultCommandTag));
         }
 
@@ -336,7 +336,7 @@ namespace melvoFen.Core.Controller.Bluetooth
 
                      device.Advertisement.LocalName,
                      Regex.Replace(String.Format("{0:X12}", device.BluetoothAddress), "([0-9A-F]{2})(?!$)", "$1:"),
-                     device.RawSignalStrengthInDBm), EnuLogLevel.LOG_LEVEL_INFO));
+                     device.RawSignalStrengthInDBm), EnuLogLevel.Info));
 
             }
 

@@ -170,7 +170,7 @@ namespace melvoFen.Core.Grpc.Services
                                     {
                                         errorTraceBase.Error = ERR_BLUETOOTH_STOP_SCANNER_DURING_START_FAILED;
                                         errorTraceBase.LastErrorMessage = getErrorMessage(errorTraceBase.Error);
-                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothListening] cannot stop the scanner before restarting it : {errorCode}", EnuLogLevel.LOG_LEVEL_ERROR));
+                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothListening] cannot stop the scanner before restarting it : {errorCode}", EnuLogLevel.Error));
                                     }
                                 }
                                 if(errorCode == ERR_OK)
@@ -189,7 +189,7 @@ namespace melvoFen.Core.Grpc.Services
                                         {
                                             errorTraceBase.Error = ERR_BLUETOOTH_START_SCANNER_FAILED;
                                             errorTraceBase.LastErrorMessage = getErrorMessage(errorTraceBase.Error);
-                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothListening] Internal Scanner Error code : {installAndStartErr}", EnuLogLevel.LOG_LEVEL_ERROR));
+                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothListening] Internal Scanner Error code : {installAndStartErr}", EnuLogLevel.Error));
                                         }
                                     }
                                     else
@@ -197,7 +197,7 @@ namespace melvoFen.Core.Grpc.Services
                                         // A failed buffer clear is reported as an unhandled
                                         // exception, and the scanner is not started.
                                         errorTraceBase.Error = ERR_UNHANDLED_EXCEPTION;
-                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothListening] Internal Scanner Error: could not clear internal buffer)", EnuLogLevel.LOG_LEVEL_ERROR));
+                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothListening] Internal Scanner Error: could not clear internal buffer)", EnuLogLevel.Error));
                                     }
                                 }
                             }
@@ -257,7 +257,7 @@ namespace melvoFen.Core.Grpc.Services
                             {
                                 scanDevices.Scanned = new ElbeTecScanResultList();
                                 scanDevices.Scanned.ClientId = request.ClientId;
-                                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][GetScannedDevices] Updating the scanned devices.", EnuLogLevel.LOG_LEVEL_DEBUG));
+                                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][GetScannedDevices] Updating the scanned devices.", EnuLogLevel.Debug));
                                 // A conversion failure stops the loop, but the devices added so
                                 // far are still returned with Error left at OK.
                                 try
@@ -271,7 +271,7 @@ namespace melvoFen.Core.Grpc.Services
                                 {
                                     BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem(ex));
                                 }
-                                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][GetScannedDevices] Number of scan results : {scanDevices.Scanned.Results.Count}", EnuLogLevel.LOG_LEVEL_DEBUG));
+                                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][GetScannedDevices] Number of scan results : {scanDevices.Scanned.Results.Count}", EnuLogLevel.Debug));
                             }
                         }
                     }
@@ -323,7 +323,7 @@ namespace melvoFen.Core.Grpc.Services
                             if (ERR_OK != stopScanning)
                             {
                                 errorTraceBase.Error = ERR_BLUETOOTH_STOP_SCANNER_FAILED;
-                                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StopBluetoothListening] Internal Scanner Error code : {stopScanning}", EnuLogLevel.LOG_LEVEL_ERROR));
+                                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StopBluetoothListening] Internal Scanner Error code : {stopScanning}", EnuLogLevel.Error));
                             }
                         }
                     }
@@ -391,7 +391,7 @@ namespace melvoFen.Core.Grpc.Services
                                     {
                                         errorTraceBase.Error = ERR_BLUETOOTH_STOP_SCANNER_DURING_START_FAILED;
                                         errorTraceBase.LastErrorMessage = getErrorMessage(errorTraceBase.Error);
-                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothDataFlow] cannot stop the scanner before restarting it : {errorCode}", EnuLogLevel.LOG_LEVEL_ERROR));
+                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothDataFlow] cannot stop the scanner before restarting it : {errorCode}", EnuLogLevel.Error));
                                     }
                                 }
                                 if(errorCode == ERR_OK)
@@ -405,7 +405,7 @@ namespace melvoFen.Core.Grpc.Services
                                         {
                                             errorTraceBase.Error = ERR_BLUETOOTH_START_SCANNER_FAILED;
                                             errorTraceBase.LastErrorMessage = getErrorMessage(errorTraceBase.Error);
-                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothDataFlow] Internal Scanner Error code : {installAndStartErr}", EnuLogLevel.LOG_LEVEL_ERROR));
+                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothDataFlow] Internal Scanner Error code : {installAndStartErr}", EnuLogLevel.Error));
                                         }
                                         else
                                         {
@@ -475,7 +475,7 @@ namespace melvoFen.Core.Grpc.Services
                                     else
                                     {
                                         errorTraceBase.Error = ERR_UNHANDLED_EXCEPTION;
-                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothDataFlow] Internal Scanner Error: could not clear internal buffer)", EnuLogLevel.LOG_LEVEL_ERROR));
+                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StartBluetoothDataFlow] Internal Scanner Error: could not clear internal buffer)", EnuLogLevel.Error));
                                     }
                                 }
                             }
@@ -528,7 +528,7 @@ namespace melvoFen.Core.Grpc.Services
                             if (ERR_OK != stopScanning)
                             {
                                 errorTraceBase.Error = ERR_BLUETOOTH_STOP_SCANNER_FAILED;
-                                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StopBluetoothDataFlow] Internal Scanner Error code : {stopScanning}", EnuLogLevel.LOG_LEVEL_ERROR));
+                                BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][StopBluetoothDataFlow] Internal Scanner Error code : {stopScanning}", EnuLogLevel.Error));
                             }
                         }
                     }
@@ -595,7 +595,7 @@ namespace melvoFen.Core.Grpc.Services
                                     if (ERR_OK != errorCode)
                                     {
                                         errorTraceBase.Error = ERR_BLUETOOTH_STOP_SCANNER_DURING_START_FAILED;
-                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] cannot stop the scanner before restarting it : {errorCode}", EnuLogLevel.LOG_LEVEL_ERROR));
+                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] cannot stop the scanner before restarting it : {errorCode}", EnuLogLevel.Error));
                                     }
                                 }
                                 if (errorCode == ERR_OK)
@@ -603,7 +603,7 @@ namespace melvoFen.Core.Grpc.Services
                                     uint connectDevice = await BluetoothController.getInstance().connectDeviceAsync(request.TargetMacAddress);
                                     if (ERR_OK == connectDevice)
                                     {
-                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] Connect Device Async SUCCESS, Next Step trying to send command", EnuLogLevel.LOG_LEVEL_INFO));
+                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] Connect Device Async SUCCESS, Next Step trying to send command", EnuLogLevel.Info));
                                         BleConnectedCommand connectedCommmand = new BleConnectedCommand();
                                         connectedCommmand.command = request.JalnotorCommand;
                                         connectedCommmand.password = request.JalnotorCommandPassword;
@@ -618,19 +618,19 @@ namespace melvoFen.Core.Grpc.Services
                                             // The ack string is returned to the client unparsed.
                                             // Its format depends on the command sent.
                                             PayloadacknowledgeString = sendCommandErrorStatus.Item2;
-                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] Send command successfully.", EnuLogLevel.LOG_LEVEL_INFO));
+                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] Send command successfully.", EnuLogLevel.Info));
                                         }
                                         else
                                         {
                                             errorTraceBase.Error = ERR_BLUETOOTH_SEND_CMD_DEVICE_FAILED;
-                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"Additionnal information send error : {sendCommandErrorStatus.Item1} / {getErrorMessage(sendCommandErrorStatus.Item1)}", EnuLogLevel.LOG_LEVEL_ERROR));
-                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] Internal Device Send Command Failed : {errorTraceBase.Error}", EnuLogLevel.LOG_LEVEL_ERROR));
+                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"Additionnal information send error : {sendCommandErrorStatus.Item1} / {getErrorMessage(sendCommandErrorStatus.Item1)}", EnuLogLevel.Error));
+                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] Internal Device Send Command Failed : {errorTraceBase.Error}", EnuLogLevel.Error));
                                         }
 
                                         // Whatever the sendCommand error code, try to disconnect explicitly.
                                         // Disconnect device
                                         // Disconnect and report to logs in case of error.
-                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] Trying to disconnect with sendCommandStep error value : {sendCommandErrorStatus.Item1}", EnuLogLevel.LOG_LEVEL_INFO));
+                                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] Trying to disconnect with sendCommandStep error value : {sendCommandErrorStatus.Item1}", EnuLogLevel.Info));
                                         // The device is disconnected whether or not the command
                                         // succeeded. A disconnect failure overwrites any send
                                         // error in the reply, although the ack text from a
@@ -639,7 +639,7 @@ namespace melvoFen.Core.Grpc.Services
                                         if (ERR_OK != disconnectDevice)
                                         {
                                             errorTraceBase.Error = ERR_BLUETOOTH_DISCONNECT_DEVICE_FAILED;
-                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] Internal Device Disconnection Failed : {errorTraceBase.Error}", EnuLogLevel.LOG_LEVEL_ERROR));
+                                            BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][SendElbeTecCommand] Internal Device Disconnection Failed : {errorTraceBase.Error}", EnuLogLevel.Error));
                                         }
                                     }
                                     else
@@ -742,7 +742,7 @@ namespace melvoFen.Core.Grpc.Services
                             // MaxLogValues = 100 with 40 items returns 40.
                             nbValues2Return = Math.Min(request.MaxLogValues, (uint)BleMicroServiceConfiguration.getInstance().Logger.Items.Count);
                         }
-                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][GetLogInformations] User request to export {nbValues2Return} lines of log", EnuLogLevel.LOG_LEVEL_INFO));
+                        BleMicroServiceConfiguration.getInstance().Logger.add(new LogItem($"[LEAVE][GetLogInformations] User request to export {nbValues2Return} lines of log", EnuLogLevel.Info));
                         if ((BleMicroServiceConfiguration.getInstance().Logger.Items.Count - nbValues2Return) >= 0)
                         {
                             for (int i = 0; i < nbValues2Return; i++)

@@ -60,7 +60,7 @@ namespace daldeTra.Core.Bluetooth.Connector
                     if (ErrorServiceHandlerBase.ERR_OK != err_auth)
                     {
                         LoggerHandler.getInstance().Logger.add(new LogItem("[BluetoothBasePool]\t[addClient]\tRemove the client to the list because cannot authenticate id=" + config.id + " !"
-                            , EnuLogLevel.LOG_ERROR));
+                            , EnuLogLevel.Error));
                     }
                     else
                     {
@@ -69,7 +69,7 @@ namespace daldeTra.Core.Bluetooth.Connector
                     return err_auth;
                 }
                 LoggerHandler.getInstance().Logger.add(new LogItem("[BluetoothBasePool]\t[addClient]\tThe pool already contain an MS Bluetooth Base with id="
-                        + config.id + " !", EnuLogLevel.LOG_WARNING));
+                        + config.id + " !", EnuLogLevel.Warning));
                 return ErrorServiceHandlerBase.WARNING_BLUEMASTER_THE_POOL_OF_MS_ALREADY_CONTAIN_TARGET_ID;
             }
             catch (Exception ex)
@@ -106,7 +106,7 @@ namespace daldeTra.Core.Bluetooth.Connector
                     if (ErrorServiceHandlerBase.ERR_OK != err_disc)
                     {
                         LoggerHandler.getInstance().Logger.add(new LogItem("[BluetoothBasePool]\t[removeClient]\tDisconnect client when try to remove client failed for id=" + msId + " !"
-                           , EnuLogLevel.LOG_ERROR));
+                           , EnuLogLevel.Error));
                     }
                     // Remove from the pool any ways !!!
                     m_poolClients.Remove(target);
@@ -164,7 +164,7 @@ namespace daldeTra.Core.Bluetooth.Connector
                           "[BluetoothBasePool]\t[authenticateClient]\t"
                         + "Connection to the bluetooth base microservice failed "
                         + "on host=" + config.host + " and port=" + config.port
-                        + " with error code : " + err_connect + ".", EnuLogLevel.LOG_ERROR));
+                        + " with error code : " + err_connect + ".", EnuLogLevel.Error));
                     return ErrorServiceHandlerBase.ERR_BLUEMASTER_UNDERLAYER_MS_BLE_BASE_CONNNECT_FAILED;
                 }
                 else
@@ -178,14 +178,14 @@ namespace daldeTra.Core.Bluetooth.Connector
                             + "Authentication to the bluetooth base microservice failed "
                             + "with login=" + config.login
                             + " with error code : " + err_auth + "."
-                            , EnuLogLevel.LOG_ERROR));
+                            , EnuLogLevel.Error));
                         return ErrorServiceHandlerBase.ERR_BLUEMASTER_UNDERLAYER_MS_BLE_BASE_AUTHENT_FAILED;
                     }
                 }
                 return ErrorServiceHandlerBase.ERR_OK;
             }
             LoggerHandler.getInstance().Logger.add(new LogItem("[BluetoothBasePool]\t[authenticateClient]\tCannot find the target id="
-                + config.id + " to authenticate !", EnuLogLevel.LOG_ERROR));
+                + config.id + " to authenticate !", EnuLogLevel.Error));
             return ErrorServiceHandlerBase.ERR_BLUEMASTER_UNFOUND_ID_FOR_AUTHENTICATION;
         }
 
@@ -208,13 +208,13 @@ namespace daldeTra.Core.Bluetooth.Connector
                         + "Disconnection to the bluetooth base microservice failed "
                         + "on host=" + config.host + " and port=" + config.port
                         + " with error code : " + err_auth + "."
-                        , EnuLogLevel.LOG_ERROR));
+                        , EnuLogLevel.Error));
                     return ErrorServiceHandlerBase.ERR_BLUEMASTER_UNDERLAYER_MS_BLE_BASE_DISCONNNECT_FAILED;
                 }
                 return ErrorServiceHandlerBase.ERR_OK;
             }
             LoggerHandler.getInstance().Logger.add(new LogItem("[BluetoothBasePool]\t[disconnectClient]\tCannot find the target id="
-                   + config?.id + " to authenticate !", EnuLogLevel.LOG_ERROR));
+                   + config?.id + " to authenticate !", EnuLogLevel.Error));
             return ErrorServiceHandlerBase.ERR_BLUEMASTER_UNFOUND_ID_FOR_AUTHENTICATION;
         }
 

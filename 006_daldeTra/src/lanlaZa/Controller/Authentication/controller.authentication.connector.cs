@@ -78,8 +78,8 @@ namespace lanlaZa.Controller.Authentication
                     strHost = m_authServiceconfiguration.host;
                     iPort   = m_authServiceconfiguration.port;
 
-                    LoggerHandler.getInstance().Logger.add(new LogItem( "[Authentication]\tConfiguration inifile IP Address  : " + strHost, EnuLogLevel.LOG_DEBUG));
-                    LoggerHandler.getInstance().Logger.add(new LogItem( String.Format("[Authentication]\tConfiguration inifile Port : {0}", iPort), EnuLogLevel.LOG_DEBUG));
+                    LoggerHandler.getInstance().Logger.add(new LogItem( "[Authentication]\tConfiguration inifile IP Address  : " + strHost, EnuLogLevel.Debug));
+                    LoggerHandler.getInstance().Logger.add(new LogItem( String.Format("[Authentication]\tConfiguration inifile Port : {0}", iPort), EnuLogLevel.Debug));
                 }
 
                 m_client = new JalnotorAuthenticationClient();
@@ -87,7 +87,7 @@ namespace lanlaZa.Controller.Authentication
                 ret = m_client.connect(strHost, iPort);
                 if(ErrorServiceHandlerBase.ERR_OK != ret)
                 {
-                    LoggerHandler.getInstance().Logger.add(new LogItem(String.Format("[Authentication]\tCannot connect to the microservice, error code : {0} ({1})", ret, ErrorServiceHandlerBase.getErrorMessage(ret)), EnuLogLevel.LOG_ERROR));
+                    LoggerHandler.getInstance().Logger.add(new LogItem(String.Format("[Authentication]\tCannot connect to the microservice, error code : {0} ({1})", ret, ErrorServiceHandlerBase.getErrorMessage(ret)), EnuLogLevel.Error));
                     m_ConnectedState    = false;
                 }  
                 else
@@ -100,7 +100,7 @@ namespace lanlaZa.Controller.Authentication
                     ret = m_client.login(login, certificate);
                     if(ErrorServiceHandlerBase.ERR_OK != ret)
                     {
-                        LoggerHandler.getInstance().Logger.add(new LogItem(String.Format("[Authentication]\tCannot login to microservice, error code : {0} ({1})", ret, ErrorServiceHandlerBase.getErrorMessage(ret)), EnuLogLevel.LOG_ERROR));
+                        LoggerHandler.getInstance().Logger.add(new LogItem(String.Format("[Authentication]\tCannot login to microservice, error code : {0} ({1})", ret, ErrorServiceHandlerBase.getErrorMessage(ret)), EnuLogLevel.Error));
                     }
                 }
                 //
@@ -136,7 +136,7 @@ namespace lanlaZa.Controller.Authentication
                 //
                 if(ErrorServiceHandlerBase.ERR_OK != ret)
                 {
-                    LoggerHandler.getInstance().Logger.add(new LogItem(String.Format("[Authentication]\tCannot log out from the microservice, error code : {0} ({1})", ret, ErrorServiceHandlerBase.getErrorMessage(ret)), EnuLogLevel.LOG_ERROR));
+                    LoggerHandler.getInstance().Logger.add(new LogItem(String.Format("[Authentication]\tCannot log out from the microservice, error code : {0} ({1})", ret, ErrorServiceHandlerBase.getErrorMessage(ret)), EnuLogLevel.Error));
                     m_ConnectedState    = false;
                 }  
 
