@@ -28,7 +28,7 @@ namespace RalroLix
 
         public static IHostBuilder CreateHostBuilder(string[] args, CommandLineOptions opts)
         {
-            var builder = Host.CreateDefaultBuilder(args)
+            return Host.CreateDefaultBuilder(args)
             .ConfigureLogging(configureLogging =>
             {
                 // Only Information and above reach the Windows event log; debug and trace output
@@ -50,7 +50,6 @@ namespace RalroLix
                         config.SourceName = "Jalnotor Authentication Windows Service";
                     });
             }).UseWindowsService();
-            return builder;
         }
     }
 }

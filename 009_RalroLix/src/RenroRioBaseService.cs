@@ -17,7 +17,7 @@ namespace RalroLix
         /// Stays null if construction or startup throws, so StopAsync must tolerate a missing
         /// server.
         /// </summary>
-        RenroRioServer m_wleServer = null;
+        RenroRioServer m_wirepasServer = null;
 
         public RenroRioBaseService(ILogger<RenroRioBaseService> logger)
         {
@@ -38,10 +38,10 @@ namespace RalroLix
                 // an unset connector.
                 lanlaZa.Controller.AuthenticationController.getInstance().setConnector(authenticationEntryPoint);
 
-                m_wleServer = new RenroRioServer();
+                m_wirepasServer = new RenroRioServer();
                 // ExecuteAsync returns after this call; the server's lifetime is then managed only
                 // by StopAsync.
-                m_wleServer.StartService();
+                m_wirepasServer.StartService();
             }
             catch (Exception e)
             {
@@ -69,7 +69,7 @@ namespace RalroLix
             {
                 // A null server raises here and is caught, logging a stop error instead of failing
                 // shutdown.
-                m_wleServer.StopAsyncService();
+                m_wirepasServer.StopAsyncService();
             }
             catch (Exception e)
             {
