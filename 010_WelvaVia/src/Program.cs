@@ -26,13 +26,13 @@ namespace WelvaVia
         public static void Main(string[] args)
         {
             // With no arguments the program runs as a service, not in console mode.
-            bool b_value = true;
+            bool b_runService = true;
             if (args.Length != 0)
             {
-                b_value = matchArguments(args);
+                b_runService = matchArguments(args);
             }
 
-            if (b_value)
+            if (b_runService)
             {
                 /** Start memory watcher, report every hour */
                 m_MemoryWatcher = new System.Timers.Timer();
@@ -63,7 +63,7 @@ namespace WelvaVia
         /// <returns></returns>
         private static bool matchArguments(string[] args)
         {
-            bool b_returnVaue = false;
+            bool b_returnValue = false;
             // Every argument is checked and the last one decides the result. "-c -h" returns
             // false, and "-h -c" returns true. Any argument other than "-c" prints help.
             // RunAsConsole stays set once a "-c" has been seen.
@@ -73,16 +73,16 @@ namespace WelvaVia
                 if (args[i].Equals(KEY_AS_CONSOLE))
                 {
                     ServiceRunningMode.getInstance().RunAsConsole = true;
-                    b_returnVaue = true;
+                    b_returnValue = true;
                 }
                 else
                 {
                     /** Print help */
                     printHelp();
-                    b_returnVaue = false;
+                    b_returnValue = false;
                 }
             }
-            return b_returnVaue;
+            return b_returnValue;
         }
 
         private static void M_MemoryWatcher_Elapsed(object sender, System.Timers.ElapsedEventArgs e)

@@ -27,7 +27,7 @@ namespace WelvaVia
 
         private readonly ILogger m_logger;
         private readonly IHostApplicationLifetime m_lifetime;
-        private RenroRioServer m_wleServer;
+        private RenroRioServer m_wirepasServer;
         #endregion
 
         /// <summary>
@@ -77,8 +77,8 @@ namespace WelvaVia
                 m_logger.LogInformation("[RenroRioMicroservice]\t[StartAsync]\tStarting RenroRioMicroservice (Data Service) Daemon...");
 
                 /** Start all task needed */
-                m_wleServer = new RenroRioServer();
-                m_wleServer.StartService();
+                m_wirepasServer = new RenroRioServer();
+                m_wirepasServer.StartService();
 
             }
             catch (Exception ex)
@@ -140,16 +140,16 @@ namespace WelvaVia
             ServiceRunningMode.getInstance().setCancellationPending(true);
 
             /** Wait until the timeout for safe deinitialize all background service */
-            int i_TEMPview = 0;
+            int i_waitedTime = 0;
             // This is a do-while, so StopAsync always sleeps at least once, even if IsAlive is
             // already false.
             do
             {
                 Thread.Sleep(I_WAIT_SLEEP);
-                i_TEMPview += I_WAIT_SLEEP;
+                i_waitedTime += I_WAIT_SLEEP;
 
                 /** Timeout reached */
-                if (i_TEMPview > I_MAX_TIMEOUT)
+                if (i_waitedTime > I_MAX_TIMEOUT)
                 {
                     // Stopping goes on after the timeout without forcing anything down.
                     m_logger.LogInformation("[RenroRioMicroservice]\t[StopAsync]\tTimeout reached for stopping service !");

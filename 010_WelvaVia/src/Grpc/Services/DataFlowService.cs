@@ -116,8 +116,6 @@ namespace WelvaVia.Grpc.Services
 
                         if (context.CancellationToken.IsCancellationRequested)
                         {
-                            RenroRioDataPacket oLstDp = new RenroRioDataPacket();
-                            oLstDp.CloseStreamingRequest = new JalnotorCommon.JalnotorCloseStreamingRequest { ClientId = request.Request.ClientId, CloseSteamingRequiered = true };
                             RenroRioStateController.getInstance().Logger.add(new LogItem($"[DataFlowService]\tRequest of cancellation has been received on server side for the current streaming flow."));
                             continueStreaming = false;
                         }
