@@ -42,7 +42,7 @@ namespace NorteVo.Model.Wirepas.Payload
             // failure.
             m_strLastExceptionMessage = string.Empty;
 
-            GenericMessage message = new GenericMessage();
+            GenericMessage message;
             try
             {
                 // Malformed protobuf input ends here with null and the parser's message kept.

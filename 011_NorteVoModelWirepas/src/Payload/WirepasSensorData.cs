@@ -87,7 +87,7 @@ namespace NorteVo.Model.Wirepas.Payload
 
                             // Type 1 marks battery info; it sets sensor_type only if no other type
                             // was seen, so a later non-1 type block overrides it.
-                            if (1 == type)
+                            if (NorteVoConstant.BATTERY_VOLTAGE == type)
                             {
                                 // This node has got battery info
                                 bhasBatteryInfoAvail = true;

@@ -28,8 +28,7 @@ namespace NorteVo.Model.Wirepas.Tools
         /// </summary>
         public static int toInt(object value)
         {
-            int i = 0;
-            Int32.TryParse(value.ToString(), out i);
+            Int32.TryParse(value.ToString(), out int i);
             return i;
         }
 
